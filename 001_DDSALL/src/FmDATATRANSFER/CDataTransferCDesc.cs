@@ -41,19 +41,19 @@ namespace DDS_ALL.FmDATATRANSFER {
 		/// Sequence number of the first message to be transmitted
 		/// </summary>
 		[MemberIndex(0)]
-		public UInt32 InitSeqNumber { get { return this[0]; } set { this[0] = value; }}
+		public UInt32 InitSeqNumber { get { return (UInt32)this[0]; } set { this[0] = value; }}
 
 		/// <summary>
 		/// Size in bytes of all data to be transferred
 		/// </summary>
 		[MemberIndex(1)]
-		public UInt32 TotalDataSize { get { return this[1]; } set { this[1] = value; }}
+		public UInt32 TotalDataSize { get { return (UInt32)this[1]; } set { this[1] = value; }}
 
 		/// <summary>
 		/// Number of data bytes desired
 		/// </summary>
 		[MemberIndex(2)]
-		public UInt16 DataPacketSize { get { return this[2]; } set { this[2] = value; }}
+		public UInt16 DataPacketSize { get { return (UInt16)this[2]; } set { this[2] = value; }}
 
 		/// <summary>
 		/// Role is sent as one byte; a byte value outside these names still casts to RoleEnum
@@ -74,7 +74,7 @@ namespace DDS_ALL.FmDATATRANSFER {
 		/// An identifier to differentiate between different proprietary protocols
 		/// </summary>
 		[MemberIndex(4)]
-		public UInt32 Identifier { get { return this[4]; } set { this[4] = value; }}
+		public UInt32 Identifier { get { return (UInt32)this[4]; } set { this[4] = value; }}
 
 		/// <summary>
 		/// Variable length field containing protocol descriptor in the form of a VMOIB.
@@ -90,6 +90,6 @@ namespace DDS_ALL.FmDATATRANSFER {
 		/// Size in bytes of the receive streaming buffer
 		/// </summary>
 		[MemberIndex(6)]
-		public UInt16 WindowSize { get { return this[6]; } set { this[6] = value; }}
+		public UInt16 WindowSize { get { return (UInt16)this[6]; } set { this[6] = value; }}
 	}
 }

@@ -41,13 +41,13 @@ namespace DDS_ALL.FmDATATRANSFER {
 		/// Sequence number of the last message sent
 		/// </summary>
 		[MemberIndex(0)]
-		public UInt32 SeqNumber { get { return this[0]; } set { this[0] = value; }}
+		public UInt32 SeqNumber { get { return (UInt32)this[0]; } set { this[0] = value; }}
 
 		/// <summary>
 		/// An identifier to differentiate between different proprietary protocols
 		/// </summary>
 		[MemberIndex(1)]
-		public UInt32 Identifier { get { return this[1]; } set { this[1] = value; }}
+		public UInt32 Identifier { get { return (UInt32)this[1]; } set { this[1] = value; }}
 
 		/// <summary>
 		/// Variable length array containing data being exchanged
@@ -56,7 +56,7 @@ namespace DDS_ALL.FmDATATRANSFER {
 		public Byte[] Data {
 			// Data has variable length, so a packet may carry fewer bytes than DataPacketSize, for
 			// example the final piece of a transfer.
-			get { return this[2]; }
+			get { return (Byte[])this[2]; }
 			set { this[2] = value; }
 		}
 	}

@@ -41,13 +41,13 @@ namespace DDS_ALL.FmDEVICE {
 		/// Device Instance GUID, Globally unique serial number
 		/// </summary>
 		[MemberIndex(0)]
-		public Byte[] DeviceGUID { get { return this[0]; } set { this[0] = value; }}
+		public Byte[] DeviceGUID { get { return (Byte[])this[0]; } set { this[0] = value; }}
 
 		/// <summary>
 		/// Parsable Human Friendly Sensor or Host Identifier
 		/// </summary>
 		[MemberIndex(1)]
-		public String SourceID { get { return this[1]; } set { this[1] = value; }}
+		public String SourceID { get { return (String)this[1]; } set { this[1] = value; }}
 
 		/// <summary>
 		/// Power-On Self Test Status

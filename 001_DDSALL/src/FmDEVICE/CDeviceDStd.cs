@@ -47,37 +47,37 @@ namespace DDS_ALL.FmDEVICE {
 		/// Device date and time
 		/// </summary>
 		[MemberIndex(0)]
-		public DateTime DateTime { get { return this[0]; } set { this[0] = value; }}
+		public DateTime DateTime { get { return (DateTime)this[0]; } set { this[0] = value; }}
 
 		/// <summary>
 		/// RunTime is an unsigned 32-bit count with no unit shown here; it wraps past 4294967295.
 		/// </summary>
 		[MemberIndex(1)]
-		public UInt32 RunTime { get { return this[1]; } set { this[1] = value; }}
+		public UInt32 RunTime { get { return (UInt32)this[1]; } set { this[1] = value; }}
 
 		/// <summary>
 		/// Parseable, human friendly label (may or may not be unique)
 		/// </summary>
 		[MemberIndex(2)]
-		public String ModelName { get { return this[2]; } set { this[2] = value; }}
+		public String ModelName { get { return (String)this[2]; } set { this[2] = value; }}
 
 		/// <summary>
 		/// Parseable, human friendly serial number.
 		/// </summary>
 		[MemberIndex(3)]
-		public String SerialNumber { get { return this[3]; } set { this[3] = value; }}
+		public String SerialNumber { get { return (String)this[3]; } set { this[3] = value; }}
 
 		/// <summary>
 		/// DeviceGUID is kept as raw bytes with no length check, so the setter stores whatever
 		/// array it is given.
 		/// </summary>
 		[MemberIndex(4)]
-		public Byte[] DeviceGUID { get { return this[4]; } set { this[4] = value; }}
+		public Byte[] DeviceGUID { get { return (Byte[])this[4]; } set { this[4] = value; }}
 
 		/// <summary>
 		/// Hardware Manufacturer Model Number
 		/// </summary>
 		[MemberIndex(5)]
-		public String ModelNumber { get { return this[5]; } set { this[5] = value; }}
+		public String ModelNumber { get { return (String)this[5]; } set { this[5] = value; }}
 	}
 }

@@ -1,10 +1,13 @@
-using DDS_ALL.FmDTCOLLECTION;
-using DDS_ALL.FmHIM;
-using DDS_ALL.FmMODULE;
-using DDS_ALL.FmNETWORK;
-using DDS_ALL.FmWAVE;
-using WelchAllyn.IO.WACP;
-using Xunit;
+// The usings stand inside the namespace so that DDS_ALL's classes win over the program's structs of the same name.
+namespace Tests
+{
+	using DDS_ALL.FmDTCOLLECTION;
+	using DDS_ALL.FmHIM;
+	using DDS_ALL.FmMODULE;
+	using DDS_ALL.FmNETWORK;
+	using DDS_ALL.FmWAVE;
+	using WelchAllyn.IO.WACP;
+	using Xunit;
 
 public class DdsAllTests
 {
@@ -59,4 +62,6 @@ public class DdsAllTests
 		CNetworkCBTooth back = (DMOIB)bt;
 		Assert.Equal(new[] { CNetworkCBTooth.ProfileEnum.GAP, CNetworkCBTooth.ProfileEnum.FTP }, back.Profile);
 	}
+}
+
 }

@@ -265,7 +265,7 @@ internal partial class Module1
 			*(int*)((ulong)ptr + 4UL) = 1;
 			*(int*)((ulong)ptr + 8UL) = 8;
 			*(int*)((ulong)ptr + 12UL) = 2;
-			result = Module1.bba(*(int*)((ulong)t + 108UL), pSourceID, ptr);
+			result = Module1.bba((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID, ptr);
 		}
 		Module1.bip((CWACPMutex*)((ulong)t + 116UL));
 		return result;
@@ -276,7 +276,7 @@ internal partial class Module1
 		CWACPMutex* ptr = (CWACPMutex*)((ulong)t + 116UL);
 		Module1.bio(ptr, uint.MaxValue);
 		// Passing null to bba removes the entry for pSourceID.
-		byte result = Module1.bba(*(int*)((ulong)t + 108UL), pSourceID, null);
+		byte result = Module1.bba((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID, null);
 		Module1.bip(ptr);
 		return result;
 	}
@@ -284,7 +284,7 @@ internal partial class Module1
 	internal static unsafe ConnObj* ConObjSvr_GetConnObj(CConObjSvr* t, sbyte* pSourceID)
 	{
 		int result = 0;
-		ConnArgs* ptr = Module1.baw(*(int*)((ulong)t + 108UL), pSourceID);
+		ConnArgs* ptr = Module1.baw((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID);
 		if (ptr != null)
 		{
 			result = *(int*)((ulong)ptr + 72UL);
@@ -300,7 +300,7 @@ internal partial class Module1
 		// connection.
 		if (Options < 3)
 		{
-			ConnArgs* ptr = Module1.baw(*(int*)((ulong)t + 108UL), pSourceID);
+			ConnArgs* ptr = Module1.baw((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID);
 			if (ptr != null)
 			{
 				ConnObj* ptr2 = (ConnObj*)(*(int*)((ulong)ptr + 72UL));
@@ -333,7 +333,7 @@ internal partial class Module1
 		byte result = 0;
 		CConObjSvr* ptr = (CConObjSvr*)((ulong)t + 116UL);
 		Module1.bio((CWACPMutex*)ptr, uint.MaxValue);
-		ConnArgs* ptr2 = Module1.baw(*(int*)((ulong)t + 108UL), pSourceID);
+		ConnArgs* ptr2 = Module1.baw((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID);
 		if (ptr2 != null)
 		{
 			ConnObj* ptr3 = (ConnObj*)(*(int*)((ulong)ptr2 + 72UL));
@@ -350,7 +350,7 @@ internal partial class Module1
 	{
 		byte result = 0;
 		Module1.bio((CWACPMutex*)((ulong)t + 116UL), uint.MaxValue);
-		ConnArgs* ptr = Module1.baw(*(int*)((ulong)t + 108UL), pSourceID);
+		ConnArgs* ptr = Module1.baw((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID);
 		if (ptr != null)
 		{
 			ConnObj* ptr2 = (ConnObj*)(*(int*)((ulong)ptr + 72UL));
@@ -369,7 +369,7 @@ internal partial class Module1
 		int result = 0;
 		CConObjSvr* ptr = (CConObjSvr*)((ulong)t + 116UL);
 		Module1.bio((CWACPMutex*)ptr, uint.MaxValue);
-		ConnArgs* ptr2 = Module1.baw(*(int*)((ulong)t + 108UL), pSourceID);
+		ConnArgs* ptr2 = Module1.baw((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID);
 		if (ptr2 != null)
 		{
 			ConnObj* ptr3 = (ConnObj*)(*(int*)((ulong)ptr2 + 72UL));
@@ -386,7 +386,7 @@ internal partial class Module1
 	{
 		byte result = 0;
 		Module1.bio((CWACPMutex*)((ulong)t + 116UL), uint.MaxValue);
-		ConnArgs* ptr = Module1.baw(*(int*)((ulong)t + 108UL), pSourceID);
+		ConnArgs* ptr = Module1.baw((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID);
 		if (ptr != null)
 		{
 			ConnObj* ptr2 = (ConnObj*)(*(int*)((ulong)ptr + 72UL));
@@ -405,7 +405,7 @@ internal partial class Module1
 		int result = 0;
 		CConObjSvr* ptr = (CConObjSvr*)((ulong)t + 116UL);
 		Module1.bio((CWACPMutex*)ptr, uint.MaxValue);
-		ConnArgs* ptr2 = Module1.baw(*(int*)((ulong)t + 108UL), pSourceID);
+		ConnArgs* ptr2 = Module1.baw((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID);
 		if (ptr2 != null)
 		{
 			ConnObj* ptr3 = (ConnObj*)(*(int*)((ulong)ptr2 + 72UL));
@@ -422,7 +422,7 @@ internal partial class Module1
 	{
 		byte result = 0;
 		Module1.bio((CWACPMutex*)((ulong)t + 116UL), uint.MaxValue);
-		ConnArgs* ptr = Module1.baw(*(int*)((ulong)t + 108UL), pSourceID);
+		ConnArgs* ptr = Module1.baw((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID);
 		// Message 1 is sent only when the byte at offset 61 is 1. The entry is removed whether or
 		// not that message was sent.
 		if (ptr != null && *(byte*)((ulong)ptr + 61UL) == 1)
@@ -432,7 +432,7 @@ internal partial class Module1
 		// The lock is taken a second time while already held, so the mutex must allow the same
 		// thread to enter it again.
 		Module1.bio((CWACPMutex*)((ulong)t + 116UL), uint.MaxValue);
-		Module1.bba(*(int*)((ulong)t + 108UL), pSourceID, null);
+		Module1.bba((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID, null);
 		Module1.bip((CWACPMutex*)((ulong)t + 116UL));
 		Module1.bip((CWACPMutex*)((ulong)t + 116UL));
 		return result;
@@ -443,7 +443,7 @@ internal partial class Module1
 		byte result = 0;
 		CConObjSvr* ptr = (CConObjSvr*)((ulong)t + 116UL);
 		Module1.bio((CWACPMutex*)ptr, uint.MaxValue);
-		ConnArgs* ptr2 = Module1.baw(*(int*)((ulong)t + 108UL), pSourceID);
+		ConnArgs* ptr2 = Module1.baw((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID);
 		if (ptr2 != null)
 		{
 			ConnObj* ptr3 = (ConnObj*)(*(int*)((ulong)ptr2 + 72UL));
@@ -474,7 +474,7 @@ internal partial class Module1
 	{
 		CWACPMutex* ptr = (CWACPMutex*)((ulong)t + 116UL);
 		Module1.bio(ptr, uint.MaxValue);
-		ConnArgs* ptr2 = Module1.baw(*(int*)((ulong)t + 108UL), pSourceID);
+		ConnArgs* ptr2 = Module1.baw((CLinkTable*)*(int*)((ulong)t + 108UL), pSourceID);
 		if (ptr2 != null)
 		{
 			ConnObj* ptr3 = (ConnObj*)(*(int*)((ulong)ptr2 + 72UL));
@@ -1251,7 +1251,7 @@ internal partial class Module1
 		// member count at offset 56. Otherwise atx is called and the data at offset 4 is returned.
 		if (num != 0U && (uint)MemberID < (uint)(*(ushort*)((ulong)ptr + 56UL)))
 		{
-			result = Module1.atz(num, MemberID, 0);
+			result = Module1.atz((CDMOIBObject*)num, MemberID, (ushort*)0);
 		}
 		else
 		{
@@ -1263,12 +1263,12 @@ internal partial class Module1
 
 	internal static unsafe CDMOIBData_u* ObjectPtr_GetAtOffset(CDMOIBObjectPtr* t, ushort Offset)
 	{
-		return Module1.aua((CDMOIBObject*)(*(int*)t), Offset, 0);
+		return Module1.aua((CDMOIBObject*)(*(int*)t), Offset, (ushort*)0);
 	}
 
 	internal static unsafe CDMOIBObject* DMOIBObject_Construct(CDMOIBObject* t, CDMOIBDictionary* pDictionary, void* pDefinition, ushort Version)
 	{
-		Module1.atc(t, pDictionary, pDefinition, Module1.DefinitionClassID((byte*)pDefinition), Version, 0);
+		Module1.atc(t, pDictionary, pDefinition, Module1.DefinitionClassID((byte*)pDefinition), Version, (byte*)0);
 		return t;
 	}
 }

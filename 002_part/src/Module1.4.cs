@@ -5,7 +5,7 @@ internal unsafe partial class Module1 {
   /// </summary>
   internal static CDMOIBVector* avb(CDMOIBVector* t, CDMOIBVector* pVectorCopy) {
     if (pVectorCopy != null) {
-      avd(t, *(int*)pVectorCopy, (uint)(*(int*)((byte*)pVectorCopy + 12)), *(ushort*)((byte*)pVectorCopy + 16), *(ushort*)((byte*)pVectorCopy + 18));
+      avd(t, (CDMOIBDictionary*)*(int*)pVectorCopy, (uint)(*(int*)((byte*)pVectorCopy + 12)), *(ushort*)((byte*)pVectorCopy + 16), *(ushort*)((byte*)pVectorCopy + 18));
       avf(t, pVectorCopy);
     } else {
       *(int*)t = 0;
@@ -19,9 +19,9 @@ internal unsafe partial class Module1 {
     return t;
   }
 
-  internal static void avc(CDMOIBVector* t) { avn(t); uint pEntries = (uint)(*(int*)((byte*)t + 4)); if (pEntries != 0u) { bpq(pEntries); } }
+  internal static void avc(CDMOIBVector* t) { avn(t); uint pEntries = (uint)(*(int*)((byte*)t + 4)); if (pEntries != 0u) { bpq((void*)pEntries); } }
 
-  internal static void ave(CDMOIBVector* t) { avn(t); uint pEntries = (uint)(*(int*)((byte*)t + 4)); if (pEntries != 0u) { bpq(pEntries); } }
+  internal static void ave(CDMOIBVector* t) { avn(t); uint pEntries = (uint)(*(int*)((byte*)t + 4)); if (pEntries != 0u) { bpq((void*)pEntries); } }
 
   /// <summary>
   /// uint.MaxValue and 65535 mean that no class ID or version filter is applied.
@@ -150,12 +150,12 @@ internal unsafe partial class Module1 {
       uint Dictionary = (uint)(*(int*)((byte*)t + 32));
       if (Dictionary != 0u) {
         uint TempClassID;
-        SearchMode_e PriorMode = ara(Dictionary);
+        SearchMode_e PriorMode = ara((CDMOIBDictionary*)Dictionary);
         TempClassID = *pClassIDSeed;
         // The dictionary search mode is set to FirstPrimaryThenAlternate for the lookup, and the
         // caller's mode is put back before returning.
-        arb(*(int*)((byte*)t + 32), SearchMode_e.FirstPrimaryThenAlternate);
-        pClassDefinition = are(*(int*)((byte*)t + 32), *pClassIDSeed);
+        arb((CDMOIBDictionary*)*(int*)((byte*)t + 32), SearchMode_e.FirstPrimaryThenAlternate);
+        pClassDefinition = are((CDMOIBDictionary*)*(int*)((byte*)t + 32), *pClassIDSeed);
         if (pClassDefinition != null) {
           DictionaryCount = DefinitionMemberCount(pClassDefinition);
           bool FoundInBase = false;
@@ -169,7 +169,7 @@ internal unsafe partial class Module1 {
             if ((uint)SearchMemberID < (uint)DictionaryCount) { Result = 1; } else { *pMemberIDSeed = (ushort)(SearchMemberID - DictionaryCount); }
           }
         }
-        arb(*(int*)((byte*)t + 32), PriorMode);
+        arb((CDMOIBDictionary*)*(int*)((byte*)t + 32), PriorMode);
       }
     }
     return Result;
@@ -260,7 +260,7 @@ internal unsafe partial class Module1 {
   /// length alone), and follows them with a CRC. The CRC runs over Length = bytes queued minus 2,
   /// counted from pMsgTrailer, which is where the queue stood before the writes began.
   /// </summary>
-  internal static byte azc(CErrSvr* t, uint8QManager* QMgr) { uint Length; byte* pMsgTrailer = (byte*)blm(QMgr); blj(QMgr, (ushort)4); blj(QMgr, (uint)(*(int*)((byte*)t + 20))); if (*(int*)((byte*)t + 12) != 0) { blj(QMgr, (uint)(*(int*)((byte*)t + 16))); ble(QMgr, *(int*)((byte*)t + 12), (uint)(*(int*)((byte*)t + 16))); } else { blj(QMgr, 0u); } Length = bli(QMgr) - 2u; blj(QMgr, CalculateCRC(pMsgTrailer, Length)); return 1; }
+  internal static byte azc(CErrSvr* t, uint8QManager* QMgr) { uint Length; byte* pMsgTrailer = (byte*)blm(QMgr); blj(QMgr, (ushort)4); blj(QMgr, (uint)(*(int*)((byte*)t + 20))); if (*(int*)((byte*)t + 12) != 0) { blj(QMgr, (uint)(*(int*)((byte*)t + 16))); ble(QMgr, (byte*)*(int*)((byte*)t + 12), (uint)(*(int*)((byte*)t + 16))); } else { blj(QMgr, 0u); } Length = bli(QMgr) - 2u; blj(QMgr, CalculateCRC(pMsgTrailer, Length)); return 1; }
 
   /// <summary>
   /// Only family 29 is handled; anything else returns 0.
@@ -280,7 +280,7 @@ internal unsafe partial class Module1 {
   /// offset 44 is no longer 1. Each pass calls bac and then waits with no timeout on the handle at
   /// 262232, so the loop runs until some other party clears that flag.
   /// </summary>
-  internal static uint azu(void* pData) { void* Mutex = (void*)((byte*)pData + 40); bio((CWACPMutex*)Mutex, uint.MaxValue); bit(*(int*)((byte*)pData + 262232), uint.MaxValue); if (*((byte*)pData + 44) == 1) { do { bac((CInterchange*)pData); bit(*(int*)((byte*)pData + 262232), uint.MaxValue); } while (*((byte*)pData + 44) == 1); } bip((CWACPMutex*)Mutex); return 1u; }
+  internal static uint azu(void* pData) { void* Mutex = (void*)((byte*)pData + 40); bio((CWACPMutex*)Mutex, uint.MaxValue); bit((CWACPSemaphore*)*(int*)((byte*)pData + 262232), uint.MaxValue); if (*((byte*)pData + 44) == 1) { do { bac((CInterchange*)pData); bit((CWACPSemaphore*)*(int*)((byte*)pData + 262232), uint.MaxValue); } while (*((byte*)pData + 44) == 1); } bip((CWACPMutex*)Mutex); return 1u; }
 
   internal static byte bae(CInterchange* t) { return *((byte*)t + 44); }
 
@@ -299,24 +299,24 @@ internal unsafe partial class Module1 {
       // aoc returns.
       if (*(byte*)pLinkStruct == 0) {
         if (*((byte*)pLinkStruct + 62) == 1) {
-          Result = aoc(*(int*)((byte*)t + 262224), pLinkStruct);
+          Result = aoc((CCommSvr*)*(int*)((byte*)t + 262224), pLinkStruct);
           if (Result == 1) {
             *((sbyte*)pLinkStruct + 61) = 0;
             *((sbyte*)pLinkStruct + 62) = 0;
             // The buffer and the thread handle are zeroed right after they are released, so a
             // later pass will not release them again.
-            sys_free(default(tagMemoryPool), *(int*)((byte*)pLinkStruct + 64));
+            sys_free(default(tagMemoryPool), (void*)*(int*)((byte*)pLinkStruct + 64));
             *(int*)((byte*)pLinkStruct + 64) = 0;
             hThread = (uint)(*(int*)((byte*)pLinkStruct + 76));
-            if (hThread != 0u) { delete(hThread); *(int*)((byte*)pLinkStruct + 76) = 0; }
+            if (hThread != 0u) { delete((void*)hThread); *(int*)((byte*)pLinkStruct + 76) = 0; }
           }
         }
       } else {
-        Result = aoc(*(int*)((byte*)t + 262224), pLinkStruct);
-        sys_free(default(tagMemoryPool), *(int*)((byte*)pLinkStruct + 64));
+        Result = aoc((CCommSvr*)*(int*)((byte*)t + 262224), pLinkStruct);
+        sys_free(default(tagMemoryPool), (void*)*(int*)((byte*)pLinkStruct + 64));
         *(int*)((byte*)pLinkStruct + 64) = 0;
         hThread = (uint)(*(int*)((byte*)pLinkStruct + 76));
-        if (hThread != 0u) { delete(hThread); *(int*)((byte*)pLinkStruct + 76) = 0; }
+        if (hThread != 0u) { delete((void*)hThread); *(int*)((byte*)pLinkStruct + 76) = 0; }
       }
       // The table key is the ID string stored in the link record at offset 28, not the pSourceID
       // passed in.
@@ -381,7 +381,7 @@ internal unsafe partial class Module1 {
           if (pBufferDst != 0u) {
             // If the buffer allocation failed, the copy is returned with a null buffer instead of
             // failing as a whole.
-            memmove(pBufferDst, pBufferSrc, *(ushort*)((byte*)pSrcConnArgs + 20));
+            memmove((void*)pBufferDst, (void*)pBufferSrc, *(ushort*)((byte*)pSrcConnArgs + 20));
           }
         }
       }
@@ -391,33 +391,33 @@ internal unsafe partial class Module1 {
 
   internal static void bbe(CMOMPBaseClass* t) { *(int*)((byte*)t + 4) = 0; *((sbyte*)t + 8) = 0; *((sbyte*)t + 9) = 0; *((sbyte*)t + 10) = 0; }
 
-  internal static byte bbh(CMOMPBaseClass* t, ConnArgs** pConnArgs, byte NumConnections) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u) { Result = bhu(pInterchange, pConnArgs, NumConnections, 0); } return Result; }
+  internal static byte bbh(CMOMPBaseClass* t, ConnArgs** pConnArgs, byte NumConnections) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u) { Result = bhu((CWACPApp*)pInterchange, pConnArgs, NumConnections, 0); } return Result; }
 
-  internal static byte bbi(CMOMPBaseClass* t, sbyte* pSourceID) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bhv(pInterchange, pSourceID); } return Result; }
+  internal static byte bbi(CMOMPBaseClass* t, sbyte* pSourceID) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bhv((CWACPApp*)pInterchange, pSourceID); } return Result; }
 
-  internal static byte bbj(CMOMPBaseClass* t, sbyte* pSourceID) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bhw(pInterchange, pSourceID); } return Result; }
+  internal static byte bbj(CMOMPBaseClass* t, sbyte* pSourceID) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bhw((CWACPApp*)pInterchange, pSourceID); } return Result; }
 
-  internal static byte bbk(CMOMPBaseClass* t, sbyte* pSourceID, ushort Family, byte Genus, byte Species, byte* pBuf, uint BufSize, byte bEncryptionOn) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bhx(pInterchange, pSourceID, Family, Genus, Species, pBuf, BufSize, bEncryptionOn); } return Result; }
+  internal static byte bbk(CMOMPBaseClass* t, sbyte* pSourceID, ushort Family, byte Genus, byte Species, byte* pBuf, uint BufSize, byte bEncryptionOn) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bhx((CWACPApp*)pInterchange, pSourceID, Family, Genus, Species, pBuf, BufSize, bEncryptionOn); } return Result; }
 
-  internal static byte bbl(CMOMPBaseClass* t, sbyte* pSourceID, uint MsgClassID, uint ErrClassID, byte ErrorSpecies, ushort ErrorCode, byte* pData, ushort DataSize) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bhy(pInterchange, pSourceID, MsgClassID, ErrClassID, ErrorSpecies, ErrorCode, pData, DataSize); } return Result; }
+  internal static byte bbl(CMOMPBaseClass* t, sbyte* pSourceID, uint MsgClassID, uint ErrClassID, byte ErrorSpecies, ushort ErrorCode, byte* pData, ushort DataSize) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bhy((CWACPApp*)pInterchange, pSourceID, MsgClassID, ErrClassID, ErrorSpecies, ErrorCode, pData, DataSize); } return Result; }
 
   /// <summary>
   /// Sends a species-2 error with no data, using ClassID as both the message class and the error
   /// class.
   /// </summary>
-  internal static byte bbm(CMOMPBaseClass* t, sbyte* pSourceID, uint ClassID, ushort ErrorCode) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bhy(pInterchange, pSourceID, ClassID, ClassID, 2, ErrorCode, null, 0); } return Result; }
+  internal static byte bbm(CMOMPBaseClass* t, sbyte* pSourceID, uint ClassID, ushort ErrorCode) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bhy((CWACPApp*)pInterchange, pSourceID, ClassID, ClassID, 2, ErrorCode, null, 0); } return Result; }
 
-  internal static byte bbn(CMOMPBaseClass* t, sbyte* pSourceID, CONNCFGtypSPECIES Options, byte bSyncFlag, int Interval, int Timeout) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bia(pInterchange, pSourceID, Options, bSyncFlag, Interval, Timeout); } return Result; }
+  internal static byte bbn(CMOMPBaseClass* t, sbyte* pSourceID, CONNCFGtypSPECIES Options, byte bSyncFlag, int Interval, int Timeout) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bia((CWACPApp*)pInterchange, pSourceID, Options, bSyncFlag, Interval, Timeout); } return Result; }
 
-  internal static byte bbo(CMOMPBaseClass* t, sbyte* pSourceID, CONNCFGtypSPECIES* pOptions, int* pInterval, int* pTimeout) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bib(pInterchange, pSourceID, pOptions, pInterval, pTimeout); } return Result; }
+  internal static byte bbo(CMOMPBaseClass* t, sbyte* pSourceID, CONNCFGtypSPECIES* pOptions, int* pInterval, int* pTimeout) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bib((CWACPApp*)pInterchange, pSourceID, pOptions, pInterval, pTimeout); } return Result; }
 
-  internal static byte* bbp(CMOMPBaseClass* t, sbyte* pSourceID, ushort* pGUIDSize) { CRNDZDStd* pRNDZDStd; uint pInterchange; byte* pBuffer = null; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { pRNDZDStd = bie(pInterchange, pSourceID); if (pRNDZDStd != null) { pBuffer = bco(pRNDZDStd, pGUIDSize); } } return pBuffer; }
+  internal static byte* bbp(CMOMPBaseClass* t, sbyte* pSourceID, ushort* pGUIDSize) { CRNDZDStd* pRNDZDStd; uint pInterchange; byte* pBuffer = null; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { pRNDZDStd = bie((CWACPApp*)pInterchange, pSourceID); if (pRNDZDStd != null) { pBuffer = bco(pRNDZDStd, pGUIDSize); } } return pBuffer; }
 
-  internal static CRNDZDStd* bbq(CMOMPBaseClass* t, sbyte* pSourceID) { uint pInterchange; CRNDZDStd* pRNDZDStd = null; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { pRNDZDStd = bie(pInterchange, pSourceID); } return pRNDZDStd; }
+  internal static CRNDZDStd* bbq(CMOMPBaseClass* t, sbyte* pSourceID) { uint pInterchange; CRNDZDStd* pRNDZDStd = null; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { pRNDZDStd = bie((CWACPApp*)pInterchange, pSourceID); } return pRNDZDStd; }
 
-  internal static STACK_TYPE bbr(CMOMPBaseClass* t, sbyte* pSourceID) { uint pInterchange; STACK_TYPE Stack = default(STACK_TYPE); pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Stack = bif(pInterchange, pSourceID); } return Stack; }
+  internal static STACK_TYPE bbr(CMOMPBaseClass* t, sbyte* pSourceID) { uint pInterchange; STACK_TYPE Stack = default(STACK_TYPE); pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Stack = bif((CWACPApp*)pInterchange, pSourceID); } return Stack; }
 
-  internal static byte bbs(CMOMPBaseClass* t, sbyte* pSourceID, sbyte* pByPassID) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = big(pInterchange, pSourceID, pByPassID); } return Result; }
+  internal static byte bbs(CMOMPBaseClass* t, sbyte* pSourceID, sbyte* pByPassID) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = big((CWACPApp*)pInterchange, pSourceID, pByPassID); } return Result; }
 
   /// <summary>
   /// The class ID is built with species 0.
@@ -440,7 +440,7 @@ internal unsafe partial class Module1 {
   /// Writes a single zero byte, then a uint length and the payload (or a zero length alone), then a
   /// CRC over the bytes queued since pMessageTrailer, less 2.
   /// </summary>
-  internal static byte bcb(CMsgSvr* t, uint8QManager* QMgr) { uint MessageLength; byte* pMessageTrailer = (byte*)blm(QMgr); blj(QMgr, (byte)0); if (*(int*)((byte*)t + 12) != 0) { blj(QMgr, (uint)(*(int*)((byte*)t + 16))); ble(QMgr, *(int*)((byte*)t + 12), (uint)(*(int*)((byte*)t + 16))); } else { blj(QMgr, 0u); } MessageLength = bli(QMgr) - 2u; blj(QMgr, CalculateCRC(pMessageTrailer, MessageLength)); return 1; }
+  internal static byte bcb(CMsgSvr* t, uint8QManager* QMgr) { uint MessageLength; byte* pMessageTrailer = (byte*)blm(QMgr); blj(QMgr, (byte)0); if (*(int*)((byte*)t + 12) != 0) { blj(QMgr, (uint)(*(int*)((byte*)t + 16))); ble(QMgr, (byte*)*(int*)((byte*)t + 12), (uint)(*(int*)((byte*)t + 16))); } else { blj(QMgr, 0u); } MessageLength = bli(QMgr) - 2u; blj(QMgr, CalculateCRC(pMessageTrailer, MessageLength)); return 1; }
 
   internal static void bcd() { g_hHeap = GetProcessHeap(); }
 
@@ -478,7 +478,7 @@ internal unsafe partial class Module1 {
   /// </summary>
   internal static uint bde(CRNDZStub* t, sbyte* pSourceID, uint ClassID, byte* pBuffer) { byte Genus, Species; ushort TFamily = GetFamily(ClassID); Genus = GetGenus(ClassID); Species = GetSpecies(ClassID); if (TFamily == 29) { switch (Genus) { case 1: bdf(t, pSourceID, Species, pBuffer); break; case 11: bdg(t, pSourceID, Species, pBuffer); break; case 15: bdh(t, pSourceID, Species, pBuffer); break; } } return 1u; }
 
-  internal static uint bdi(CRNDZStub* t, sbyte* pSourceID, byte ConnType, byte* pBuf) { if (ConnType == 0) { bhs(*(int*)t, pSourceID, 0); } return 0u; }
+  internal static uint bdi(CRNDZStub* t, sbyte* pSourceID, byte ConnType, byte* pBuf) { if (ConnType == 0) { bhs((CWACPApp*)*(int*)t, pSourceID, 0); } return 0u; }
 
   /// <summary>
   /// The operation code is read before the overlapped block is freed. Codes 0 and 2 decrement the

@@ -84,8 +84,8 @@ internal partial class Module1 {
 			// 70 and 134 differ by bit 7 (64 + 6 vs 128 + 6), and every vector check here accepts
 			// both.
 			if (memberType == 70 || memberType == 134) {
-				if (Index < avo(asf(atz(pObject, MemberID, 0)))) {
-					*pDataValue = avg(asf(atz(pObject, MemberID, 0)), Index);
+				if (Index < avo(asf(atz(pObject, MemberID, (ushort*)0)))) {
+					*pDataValue = avg(asf(atz(pObject, MemberID, (ushort*)0)), Index);
 					result = (byte)1;
 				}
 			}
@@ -118,7 +118,7 @@ internal partial class Module1 {
 		if (pObject != null && atw(pObject, MemberID) != 0) {
 			int memberType = auh(pObject, MemberID);
 			if (memberType == 70 || memberType == 134) {
-				size = avo(asf(atz(pObject, MemberID, (byte)0)));
+				size = avo(asf(atz(pObject, MemberID, (ushort*)0)));
 			} else {
 				size = auf(pObject, MemberID);
 			}
@@ -169,58 +169,58 @@ internal partial class Module1 {
 					break;
 				case 64:
 				case 128:
-					result = auw(pObject, MemberID, *(int*)pDataValue, Count);
+					result = auw(pObject, MemberID, (sbyte*)*(int*)pDataValue, Count);
 					break;
 				case 65:
 				case 129:
-					result = auw(pObject, MemberID, *(int*)pDataValue, Count);
+					result = auw(pObject, MemberID, (short*)*(int*)pDataValue, Count);
 					break;
 				case 66:
 				case 130:
-					result = auw(pObject, MemberID, *(int*)pDataValue, Count);
+					result = auw(pObject, MemberID, (MOIB_TIME*)*(int*)pDataValue, Count);
 					break;
 				case 67:
 				case 131:
-					result = auw(pObject, MemberID, *(int*)pDataValue, Count);
+					result = auw(pObject, MemberID, (int*)*(int*)pDataValue, Count);
 					break;
 				// For vectors this call is given only the first int of pDataValue, and Count is
 				// ignored.
 				case 70:
 				case 134:
-					if (avj(asf(atz(pObject, MemberID, 0)), *(int*)pDataValue) != null) {
+					if (avj(asf(atz(pObject, MemberID, (ushort*)0)), (CDMOIBObject*)*(int*)pDataValue) != null) {
 						result = (byte)1;
 					}
 					break;
 				case 72:
 				case 136:
-					result = bqe(pObject, MemberID, *(int*)pDataValue, Count);
+					result = bqe(pObject, MemberID, (sbyte*)*(int*)pDataValue, Count);
 					break;
 				case 73:
 				case 137:
-					result = auw(pObject, MemberID, *(int*)pDataValue, Count);
+					result = auw(pObject, MemberID, (ushort*)*(int*)pDataValue, Count);
 					break;
 				case 80:
 				case 144:
-					result = auw(pObject, MemberID, *(int*)pDataValue, Count);
+					result = auw(pObject, MemberID, (byte*)*(int*)pDataValue, Count);
 					break;
 				case 81:
 				case 145:
-					result = auw(pObject, MemberID, *(int*)pDataValue, Count);
+					result = auw(pObject, MemberID, (ushort*)*(int*)pDataValue, Count);
 					break;
 				case 83:
 				case 147:
-					result = auw(pObject, MemberID, *(int*)pDataValue, Count);
+					result = auw(pObject, MemberID, (uint*)*(int*)pDataValue, Count);
 					break;
 				case 99:
 				case 163:
-					result = auw(pObject, MemberID, *(int*)pDataValue, Count);
+					result = auw(pObject, MemberID, (float*)*(int*)pDataValue, Count);
 					break;
 				case 103:
 				case 167:
-					result = auw(pObject, MemberID, *(int*)pDataValue, Count);
+					result = auw(pObject, MemberID, (double*)*(int*)pDataValue, Count);
 					break;
 				case 6:
-					result = ate(ase(atz(pObject, MemberID, (byte)0)), (CDMOIBObject*)pDataValue);
+					result = ate(ase(atz(pObject, MemberID, (ushort*)0)), (CDMOIBObject*)pDataValue);
 					break;
 				case 8:
 					result = bqd(pObject, MemberID, *(sbyte*)pDataValue);
@@ -361,9 +361,9 @@ internal partial class Module1 {
 				memberType = auh(pObject, memberIndex);
 				if (memberType == 6) {
 					// The +1 counts the nested member itself, on top of everything beneath it.
-					count = unchecked((ushort)(bmf(ase(aua(pObject, memberIndex, (byte)0))) + (ushort)(count + 1U)));
+					count = unchecked((ushort)(bmf(ase(aua(pObject, memberIndex, (ushort*)0))) + (ushort)(count + 1U)));
 				} else if (memberType == 70 || memberType == 134) {
-					vector = asf(aua(pObject, memberIndex, (byte)0));
+					vector = asf(aua(pObject, memberIndex, (ushort*)0));
 					count = unchecked((ushort)(avo(vector) + count));
 					elementIndex = (ushort)0;
 					if (0U < avo(vector)) {

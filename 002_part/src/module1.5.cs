@@ -409,10 +409,10 @@ internal unsafe partial class Module1
                                8);
                     
                     bhr(pSourceID, MakeClassID((ushort)30, (byte)2, 
-                                (byte)1), 0, (void*)t);
+                                (byte)1), (byte*)0, (void*)t);
                 } else {
                     bhr(pSourceID, MakeClassID((ushort)30, (byte)2, 
-                               (byte)2), 0, (void*)t);
+                               (byte)2), (byte*)0, (void*)t);
                 }
         }
     }
@@ -489,7 +489,7 @@ internal unsafe partial class Module1
         if (pSourceID != null) {
             pConnAppRec = baw((CWACPAppList*)*((int*)((byte*)t + 8)), pSourceID);
             if (pConnAppRec != null) {
-                result = (STACK_TYPE)*((int*)((byte*)pConnAppRec + 12));
+                result = (STACK_TYPE)(*((int*)((byte*)pConnAppRec + 12)));
             }
         }
         return result;

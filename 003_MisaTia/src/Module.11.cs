@@ -37,7 +37,7 @@ internal partial class Module
                             memcpy((void*)s, (void*)pBuf, NumElements);
                             // Addresses are kept in the record as 32-bit ints, and the getters
                             // widen them back to pointers.
-                            owk(0, *(int*)((nint)k+240));
+                            owk(0, (void*)*(int*)((nint)k+240));
                             *(int*)((nint)k+240) = (int)s;
                             *(ushort*)((nint)k+244) = NumElements;
                         }
@@ -45,7 +45,7 @@ internal partial class Module
                     else
                     {
                         memcpy((void*)s, (void*)pBuf, NumElements);
-                        owk(0, *(int*)((nint)k+232));
+                        owk(0, (void*)*(int*)((nint)k+232));
                         *(int*)((nint)k+232) = (int)s;
                         *(ushort*)((nint)k+236) = NumElements;
                     }
@@ -53,7 +53,7 @@ internal partial class Module
                 else
                 {
                     memcpy((void*)s, (void*)pBuf, NumElements);
-                    owk(0, *(int*)((nint)k+224));
+                    owk(0, (void*)*(int*)((nint)k+224));
                     *(int*)((nint)k+224) = (int)s;
                     *(ushort*)((nint)k+228) = NumElements;
                 }
@@ -129,21 +129,21 @@ internal partial class Module
             {
                 if (num == 2)
                 {
-                    owk(0, *(int*)((nint)k+240));
+                    owk(0, (void*)*(int*)((nint)k+240));
                     *(int*)((nint)k+240) = 0;
                     *(short*)((nint)k+244) = 0;
                 }
             }
             else
             {
-                owk(0, *(int*)((nint)k+232));
+                owk(0, (void*)*(int*)((nint)k+232));
                 *(int*)((nint)k+232) = 0;
                 *(short*)((nint)k+236) = 0;
             }
         }
         else
         {
-            owk(0, *(int*)((nint)k+224));
+            owk(0, (void*)*(int*)((nint)k+224));
             *(int*)((nint)k+224) = 0;
             *(short*)((nint)k+228) = 0;
         }
@@ -178,7 +178,7 @@ internal partial class Module
                         if (num2 == 2)
                         {
                             memcpy((void*)s, (void*)pBuf, NumElements);
-                            owk(0, *(int*)((nint)k+264));
+                            owk(0, (void*)*(int*)((nint)k+264));
                             *(int*)((nint)k+264) = (int)s;
                             *(ushort*)((nint)k+268) = NumElements;
                         }
@@ -186,7 +186,7 @@ internal partial class Module
                     else
                     {
                         memcpy((void*)s, (void*)pBuf, NumElements);
-                        owk(0, *(int*)((nint)k+256));
+                        owk(0, (void*)*(int*)((nint)k+256));
                         *(int*)((nint)k+256) = (int)s;
                         *(ushort*)((nint)k+260) = NumElements;
                     }
@@ -194,7 +194,7 @@ internal partial class Module
                 else
                 {
                     memcpy((void*)s, (void*)pBuf, NumElements);
-                    owk(0, *(int*)((nint)k+248));
+                    owk(0, (void*)*(int*)((nint)k+248));
                     *(int*)((nint)k+248) = (int)s;
                     *(ushort*)((nint)k+252) = NumElements;
                 }
@@ -267,21 +267,21 @@ internal partial class Module
             {
                 if (num == 2)
                 {
-                    owk(0, *(int*)((nint)k+264));
+                    owk(0, (void*)*(int*)((nint)k+264));
                     *(int*)((nint)k+264) = 0;
                     *(short*)((nint)k+268) = 0;
                 }
             }
             else
             {
-                owk(0, *(int*)((nint)k+256));
+                owk(0, (void*)*(int*)((nint)k+256));
                 *(int*)((nint)k+256) = 0;
                 *(short*)((nint)k+260) = 0;
             }
         }
         else
         {
-            owk(0, *(int*)((nint)k+248));
+            owk(0, (void*)*(int*)((nint)k+248));
             *(int*)((nint)k+248) = 0;
             *(short*)((nint)k+252) = 0;
         }
@@ -317,7 +317,7 @@ internal partial class Module
                         if (num2 == 2)
                         {
                             memcpy((void*)s, (void*)pBuf, NumElements);
-                            owk(0, *(int*)((nint)k+288));
+                            owk(0, (void*)*(int*)((nint)k+288));
                             *(int*)((nint)k+288) = (int)s;
                             *(ushort*)((nint)k+292) = NumElements;
                         }
@@ -325,7 +325,7 @@ internal partial class Module
                     else
                     {
                         memcpy((void*)s, (void*)pBuf, NumElements);
-                        owk(0, *(int*)((nint)k+280));
+                        owk(0, (void*)*(int*)((nint)k+280));
                         *(int*)((nint)k+280) = (int)s;
                         *(ushort*)((nint)k+284) = NumElements;
                     }
@@ -333,7 +333,7 @@ internal partial class Module
                 else
                 {
                     memcpy((void*)s, (void*)pBuf, NumElements);
-                    owk(0, *(int*)((nint)k+272));
+                    owk(0, (void*)*(int*)((nint)k+272));
                     *(int*)((nint)k+272) = (int)s;
                     *(ushort*)((nint)k+276) = NumElements;
                 }
@@ -404,21 +404,21 @@ internal partial class Module
             {
                 if (num == 2)
                 {
-                    owk(0, *(int*)((nint)k+288));
+                    owk(0, (void*)*(int*)((nint)k+288));
                     *(int*)((nint)k+288) = 0;
                     *(short*)((nint)k+292) = 0;
                 }
             }
             else
             {
-                owk(0, *(int*)((nint)k+280));
+                owk(0, (void*)*(int*)((nint)k+280));
                 *(int*)((nint)k+280) = 0;
                 *(short*)((nint)k+284) = 0;
             }
         }
         else
         {
-            owk(0, *(int*)((nint)k+272));
+            owk(0, (void*)*(int*)((nint)k+272));
             *(int*)((nint)k+272) = 0;
             *(short*)((nint)k+276) = 0;
         }
@@ -452,7 +452,7 @@ internal partial class Module
                         if (num2 == 2)
                         {
                             memcpy((void*)s, (void*)pBuf, NumElements);
-                            owk(0, *(int*)((nint)k+312));
+                            owk(0, (void*)*(int*)((nint)k+312));
                             *(int*)((nint)k+312) = (int)s;
                             *(ushort*)((nint)k+316) = NumElements;
                         }
@@ -460,7 +460,7 @@ internal partial class Module
                     else
                     {
                         memcpy((void*)s, (void*)pBuf, NumElements);
-                        owk(0, *(int*)((nint)k+304));
+                        owk(0, (void*)*(int*)((nint)k+304));
                         *(int*)((nint)k+304) = (int)s;
                         *(ushort*)((nint)k+308) = NumElements;
                     }
@@ -468,7 +468,7 @@ internal partial class Module
                 else
                 {
                     memcpy((void*)s, (void*)pBuf, NumElements);
-                    owk(0, *(int*)((nint)k+296));
+                    owk(0, (void*)*(int*)((nint)k+296));
                     *(int*)((nint)k+296) = (int)s;
                     *(ushort*)((nint)k+300) = NumElements;
                 }
@@ -539,21 +539,21 @@ internal partial class Module
             {
                 if (num == 2)
                 {
-                    owk(0, *(int*)((nint)k+312));
+                    owk(0, (void*)*(int*)((nint)k+312));
                     *(int*)((nint)k+312) = 0;
                     *(short*)((nint)k+316) = 0;
                 }
             }
             else
             {
-                owk(0, *(int*)((nint)k+304));
+                owk(0, (void*)*(int*)((nint)k+304));
                 *(int*)((nint)k+304) = 0;
                 *(short*)((nint)k+308) = 0;
             }
         }
         else
         {
-            owk(0, *(int*)((nint)k+296));
+            owk(0, (void*)*(int*)((nint)k+296));
             *(int*)((nint)k+296) = 0;
             *(short*)((nint)k+300) = 0;
         }
@@ -588,7 +588,7 @@ internal partial class Module
                         if (num2 == 2)
                         {
                             memcpy((void*)s, (void*)pBuf, NumElements);
-                            owk(0, *(int*)((nint)k+336));
+                            owk(0, (void*)*(int*)((nint)k+336));
                             *(int*)((nint)k+336) = (int)s;
                             *(ushort*)((nint)k+340) = NumElements;
                         }
@@ -596,7 +596,7 @@ internal partial class Module
                     else
                     {
                         memcpy((void*)s, (void*)pBuf, NumElements);
-                        owk(0, *(int*)((nint)k+328));
+                        owk(0, (void*)*(int*)((nint)k+328));
                         *(int*)((nint)k+328) = (int)s;
                         *(ushort*)((nint)k+332) = NumElements;
                     }
@@ -604,7 +604,7 @@ internal partial class Module
                 else
                 {
                     memcpy((void*)s, (void*)pBuf, NumElements);
-                    owk(0, *(int*)((nint)k+320));
+                    owk(0, (void*)*(int*)((nint)k+320));
                     *(int*)((nint)k+320) = (int)s;
                     *(ushort*)((nint)k+324) = NumElements;
                 }
@@ -675,21 +675,21 @@ internal partial class Module
             {
                 if (num == 2)
                 {
-                    owk(0, *(int*)((nint)k+336));
+                    owk(0, (void*)*(int*)((nint)k+336));
                     *(int*)((nint)k+336) = 0;
                     *(short*)((nint)k+340) = 0;
                 }
             }
             else
             {
-                owk(0, *(int*)((nint)k+328));
+                owk(0, (void*)*(int*)((nint)k+328));
                 *(int*)((nint)k+328) = 0;
                 *(short*)((nint)k+332) = 0;
             }
         }
         else
         {
-            owk(0, *(int*)((nint)k+320));
+            owk(0, (void*)*(int*)((nint)k+320));
             *(int*)((nint)k+320) = 0;
             *(short*)((nint)k+324) = 0;
         }
@@ -728,7 +728,7 @@ internal partial class Module
                         {
                             memset((void*)s, 0, NumElements);
                             memcpy((void*)s, (void*)pBuf, (uint)(NumElements - 1));
-                            owk(0, *(int*)((nint)k+360));
+                            owk(0, (void*)*(int*)((nint)k+360));
                             *(int*)((nint)k+360) = (int)s;
                             *(ushort*)((nint)k+364) = NumElements;
                         }
@@ -737,7 +737,7 @@ internal partial class Module
                     {
                         memset((void*)s, 0, NumElements);
                         memcpy((void*)s, (void*)pBuf, (uint)(NumElements - 1));
-                        owk(0, *(int*)((nint)k+352));
+                        owk(0, (void*)*(int*)((nint)k+352));
                         *(int*)((nint)k+352) = (int)s;
                         *(ushort*)((nint)k+356) = NumElements;
                     }
@@ -746,7 +746,7 @@ internal partial class Module
                 {
                     memset((void*)s, 0, NumElements);
                     memcpy((void*)s, (void*)pBuf, (uint)(NumElements - 1));
-                    owk(0, *(int*)((nint)k+344));
+                    owk(0, (void*)*(int*)((nint)k+344));
                     *(int*)((nint)k+344) = (int)s;
                     *(ushort*)((nint)k+348) = NumElements;
                 }
@@ -820,21 +820,21 @@ internal partial class Module
             {
                 if (num == 2)
                 {
-                    owk(0, *(int*)((nint)k+360));
+                    owk(0, (void*)*(int*)((nint)k+360));
                     *(int*)((nint)k+360) = 0;
                     *(short*)((nint)k+364) = 0;
                 }
             }
             else
             {
-                owk(0, *(int*)((nint)k+352));
+                owk(0, (void*)*(int*)((nint)k+352));
                 *(int*)((nint)k+352) = 0;
                 *(short*)((nint)k+356) = 0;
             }
         }
         else
         {
-            owk(0, *(int*)((nint)k+344));
+            owk(0, (void*)*(int*)((nint)k+344));
             *(int*)((nint)k+344) = 0;
             *(short*)((nint)k+348) = 0;
         }
@@ -871,7 +871,7 @@ internal partial class Module
                         {
                             memset((void*)s, 0, NumElements);
                             memcpy((void*)s, (void*)pBuf, (uint)(NumElements - 1));
-                            owk(0, *(int*)((nint)k+384));
+                            owk(0, (void*)*(int*)((nint)k+384));
                             *(int*)((nint)k+384) = (int)s;
                             *(ushort*)((nint)k+388) = NumElements;
                         }
@@ -880,7 +880,7 @@ internal partial class Module
                     {
                         memset((void*)s, 0, NumElements);
                         memcpy((void*)s, (void*)pBuf, (uint)(NumElements - 1));
-                        owk(0, *(int*)((nint)k+376));
+                        owk(0, (void*)*(int*)((nint)k+376));
                         *(int*)((nint)k+376) = (int)s;
                         *(ushort*)((nint)k+380) = NumElements;
                     }
@@ -889,7 +889,7 @@ internal partial class Module
                 {
                     memset((void*)s, 0, NumElements);
                     memcpy((void*)s, (void*)pBuf, (uint)(NumElements - 1));
-                    owk(0, *(int*)((nint)k+368));
+                    owk(0, (void*)*(int*)((nint)k+368));
                     *(int*)((nint)k+368) = (int)s;
                     *(ushort*)((nint)k+372) = NumElements;
                 }
@@ -962,21 +962,21 @@ internal partial class Module
             {
                 if (num == 2)
                 {
-                    owk(0, *(int*)((nint)k+384));
+                    owk(0, (void*)*(int*)((nint)k+384));
                     *(int*)((nint)k+384) = 0;
                     *(short*)((nint)k+388) = 0;
                 }
             }
             else
             {
-                owk(0, *(int*)((nint)k+376));
+                owk(0, (void*)*(int*)((nint)k+376));
                 *(int*)((nint)k+376) = 0;
                 *(short*)((nint)k+380) = 0;
             }
         }
         else
         {
-            owk(0, *(int*)((nint)k+368));
+            owk(0, (void*)*(int*)((nint)k+368));
             *(int*)((nint)k+368) = 0;
             *(short*)((nint)k+372) = 0;
         }
@@ -1014,7 +1014,7 @@ internal partial class Module
                         {
                             memset((void*)s, 0, NumElements);
                             memcpy((void*)s, (void*)pBuf, (uint)(NumElements - 2));
-                            owk(0, *(int*)((nint)k+408));
+                            owk(0, (void*)*(int*)((nint)k+408));
                             *(int*)((nint)k+408) = (int)s;
                             *(ushort*)((nint)k+412) = NumElements;
                         }
@@ -1023,7 +1023,7 @@ internal partial class Module
                     {
                         memset((void*)s, 0, NumElements);
                         memcpy((void*)s, (void*)pBuf, (uint)(NumElements - 2));
-                        owk(0, *(int*)((nint)k+400));
+                        owk(0, (void*)*(int*)((nint)k+400));
                         *(int*)((nint)k+400) = (int)s;
                         *(ushort*)((nint)k+404) = NumElements;
                     }
@@ -1032,7 +1032,7 @@ internal partial class Module
                 {
                     memset((void*)s, 0, NumElements);
                     memcpy((void*)s, (void*)pBuf, (uint)(NumElements - 2));
-                    owk(0, *(int*)((nint)k+392));
+                    owk(0, (void*)*(int*)((nint)k+392));
                     *(int*)((nint)k+392) = (int)s;
                     *(ushort*)((nint)k+396) = NumElements;
                 }
@@ -1107,21 +1107,21 @@ internal partial class Module
             {
                 if (num == 2)
                 {
-                    owk(0, *(int*)((nint)k+408));
+                    owk(0, (void*)*(int*)((nint)k+408));
                     *(int*)((nint)k+408) = 0;
                     *(short*)((nint)k+412) = 0;
                 }
             }
             else
             {
-                owk(0, *(int*)((nint)k+400));
+                owk(0, (void*)*(int*)((nint)k+400));
                 *(int*)((nint)k+400) = 0;
                 *(short*)((nint)k+404) = 0;
             }
         }
         else
         {
-            owk(0, *(int*)((nint)k+392));
+            owk(0, (void*)*(int*)((nint)k+392));
             *(int*)((nint)k+392) = 0;
             *(short*)((nint)k+396) = 0;
         }
@@ -1155,7 +1155,7 @@ internal partial class Module
                         if (num2 == 2)
                         {
                             memcpy((void*)s, (void*)pBuf, NumElements);
-                            owk(0, *(int*)((nint)k+432));
+                            owk(0, (void*)*(int*)((nint)k+432));
                             *(int*)((nint)k+432) = (int)s;
                             *(ushort*)((nint)k+436) = NumElements;
                         }
@@ -1163,7 +1163,7 @@ internal partial class Module
                     else
                     {
                         memcpy((void*)s, (void*)pBuf, NumElements);
-                        owk(0, *(int*)((nint)k+424));
+                        owk(0, (void*)*(int*)((nint)k+424));
                         *(int*)((nint)k+424) = (int)s;
                         *(ushort*)((nint)k+428) = NumElements;
                     }
@@ -1171,7 +1171,7 @@ internal partial class Module
                 else
                 {
                     memcpy((void*)s, (void*)pBuf, NumElements);
-                    owk(0, *(int*)((nint)k+416));
+                    owk(0, (void*)*(int*)((nint)k+416));
                     *(int*)((nint)k+416) = (int)s;
                     *(ushort*)((nint)k+420) = NumElements;
                 }
@@ -1242,21 +1242,21 @@ internal partial class Module
             {
                 if (num == 2)
                 {
-                    owk(0, *(int*)((nint)k+432));
+                    owk(0, (void*)*(int*)((nint)k+432));
                     *(int*)((nint)k+432) = 0;
                     *(short*)((nint)k+436) = 0;
                 }
             }
             else
             {
-                owk(0, *(int*)((nint)k+424));
+                owk(0, (void*)*(int*)((nint)k+424));
                 *(int*)((nint)k+424) = 0;
                 *(short*)((nint)k+428) = 0;
             }
         }
         else
         {
-            owk(0, *(int*)((nint)k+416));
+            owk(0, (void*)*(int*)((nint)k+416));
             *(int*)((nint)k+416) = 0;
             *(short*)((nint)k+420) = 0;
         }
@@ -1291,7 +1291,7 @@ internal partial class Module
                         if (num2 == 2)
                         {
                             memcpy((void*)s, (void*)pBuf, NumElements);
-                            owk(0, *(int*)((nint)k+456));
+                            owk(0, (void*)*(int*)((nint)k+456));
                             *(int*)((nint)k+456) = (int)s;
                             *(ushort*)((nint)k+460) = NumElements;
                         }
@@ -1299,7 +1299,7 @@ internal partial class Module
                     else
                     {
                         memcpy((void*)s, (void*)pBuf, NumElements);
-                        owk(0, *(int*)((nint)k+448));
+                        owk(0, (void*)*(int*)((nint)k+448));
                         *(int*)((nint)k+448) = (int)s;
                         *(ushort*)((nint)k+452) = NumElements;
                     }
@@ -1307,7 +1307,7 @@ internal partial class Module
                 else
                 {
                     memcpy((void*)s, (void*)pBuf, NumElements);
-                    owk(0, *(int*)((nint)k+440));
+                    owk(0, (void*)*(int*)((nint)k+440));
                     *(int*)((nint)k+440) = (int)s;
                     *(ushort*)((nint)k+444) = NumElements;
                 }
@@ -1378,21 +1378,21 @@ internal partial class Module
             {
                 if (num == 2)
                 {
-                    owk(0, *(int*)((nint)k+456));
+                    owk(0, (void*)*(int*)((nint)k+456));
                     *(int*)((nint)k+456) = 0;
                     *(short*)((nint)k+460) = 0;
                 }
             }
             else
             {
-                owk(0, *(int*)((nint)k+448));
+                owk(0, (void*)*(int*)((nint)k+448));
                 *(int*)((nint)k+448) = 0;
                 *(short*)((nint)k+452) = 0;
             }
         }
         else
         {
-            owk(0, *(int*)((nint)k+440));
+            owk(0, (void*)*(int*)((nint)k+440));
             *(int*)((nint)k+440) = 0;
             *(short*)((nint)k+444) = 0;
         }
@@ -1428,7 +1428,7 @@ internal partial class Module
                         if (num2 == 2)
                         {
                             memcpy((void*)s, (void*)pBuf, NumElements);
-                            owk(0, *(int*)((nint)k+480));
+                            owk(0, (void*)*(int*)((nint)k+480));
                             *(int*)((nint)k+480) = (int)s;
                             *(ushort*)((nint)k+484) = NumElements;
                         }
@@ -1436,7 +1436,7 @@ internal partial class Module
                     else
                     {
                         memcpy((void*)s, (void*)pBuf, NumElements);
-                        owk(0, *(int*)((nint)k+472));
+                        owk(0, (void*)*(int*)((nint)k+472));
                         *(int*)((nint)k+472) = (int)s;
                         *(ushort*)((nint)k+476) = NumElements;
                     }
@@ -1444,7 +1444,7 @@ internal partial class Module
                 else
                 {
                     memcpy((void*)s, (void*)pBuf, NumElements);
-                    owk(0, *(int*)((nint)k+464));
+                    owk(0, (void*)*(int*)((nint)k+464));
                     *(int*)((nint)k+464) = (int)s;
                     *(ushort*)((nint)k+468) = NumElements;
                 }

@@ -39,17 +39,17 @@ internal unsafe partial class Module
 			case 0:
 				// The old pointer goes to owk before the slot is zeroed, so the slot never keeps a
 				// pointer owk has already received.
-				owk(0, *(int*)((int)k + 464));
+				owk(0, (void*)*(int*)((int)k + 464));
 				*(int*)((int)k + 464) = 0;
 				*(ushort*)((int)k + 468) = 0;
 				break;
 			case 1:
-				owk(0, *(int*)((int)k + 472));
+				owk(0, (void*)*(int*)((int)k + 472));
 				*(int*)((int)k + 472) = 0;
 				*(ushort*)((int)k + 476) = 0;
 				break;
 			case 2:
-				owk(0, *(int*)((int)k + 480));
+				owk(0, (void*)*(int*)((int)k + 480));
 				*(int*)((int)k + 480) = 0;
 				*(ushort*)((int)k + 484) = 0;
 				break;
@@ -69,7 +69,7 @@ internal unsafe partial class Module
 			// A null pBuf or zero NumElements returns 0 and leaves the stored buffer unchanged.
 			if (pBuf != null && NumElements > 0)
 			{
-				ptr = (byte*)((void*)owi(0, (int)NumElements));
+				ptr = (byte*)((void*)owi(0, (uint)NumElements));
 				if (ptr != null)
 				{
                     switch (Index)
@@ -78,19 +78,19 @@ internal unsafe partial class Module
 						// The new buffer is filled before the old one goes to owk, so a failed
 						// allocation keeps the previous contents. pBuf itself is never retained.
 						Module.memcpy((void*)ptr, (void*)pBuf, NumElements);
-						owk(0, *(int*)((long)k + 488L));
+						owk(0, (void*)*(int*)((long)k + 488L));
 						*(int*)((long)k + 488L) = (int)ptr;
 						*(ushort*)((long)k + 492L) = NumElements;
 						break;
 					case 1:
 						Module.memcpy((void*)ptr, (void*)pBuf, NumElements);
-						owk(0, *(int*)((long)k + 496L));
+						owk(0, (void*)*(int*)((long)k + 496L));
 						*(int*)((long)k + 496L) = (int)ptr;
 						*(ushort*)((long)k + 500L) = NumElements;
 						break;
 					case 2:
 						Module.memcpy((void*)ptr, (void*)pBuf, NumElements);
-						owk(0, *(int*)((long)k + 504L));
+						owk(0, (void*)*(int*)((long)k + 504L));
 						*(int*)((long)k + 504L) = (int)ptr;
 						*(ushort*)((long)k + 508L) = NumElements;
 						break;
@@ -146,17 +146,17 @@ internal unsafe partial class Module
 			switch (Index)
 			{
 			case 0:
-				owk(0, *(int*)((int)k + 488));
+				owk(0, (void*)*(int*)((int)k + 488));
 				*(int*)((int)k + 488) = 0;
 				*(ushort*)((int)k + 492) = 0;
 				break;
 			case 1:
-				owk(0, *(int*)((int)k + 496));
+				owk(0, (void*)*(int*)((int)k + 496));
 				*(int*)((int)k + 496) = 0;
 				*(ushort*)((int)k + 500) = 0;
 				break;
 			case 2:
-				owk(0, *(int*)((int)k + 504));
+				owk(0, (void*)*(int*)((int)k + 504));
 				*(int*)((int)k + 504) = 0;
 				*(ushort*)((int)k + 508) = 0;
 				break;
@@ -260,7 +260,7 @@ internal unsafe partial class Module
 		*(int*)k = 0;
 		*(int*)((long)k + 4L) = 0;
 		*(sbyte*)((IntPtr)k + 8) = 0;
-		*(int*)((IntPtr)k + 12) = Module.sys_time(0);
+		*(int*)((IntPtr)k + 12) = Module.sys_time((int*)0);
 		return k;
 	}
 
@@ -537,7 +537,7 @@ internal unsafe partial class Module
 	public static unsafe void ols(CWACPApp* k, sbyte* pSourceID, byte bStatus)
 	{
 		// Nothing happens, not even the event signal, when the source ID has no connection entry.
-		ConnArgs* ptr = Module.mwm(*(int*)((IntPtr)k + 16), pSourceID);
+		ConnArgs* ptr = Module.mwm((CLinkTable*)*(int*)((IntPtr)k + 16), pSourceID);
 		if (ptr != null)
 		{
 			*(sbyte*)((IntPtr)ptr + 60) = (sbyte)bStatus;
@@ -551,7 +551,7 @@ internal unsafe partial class Module
 			}
 			if (*(sbyte*)ptr == 1 && bStatus > 0)
 			{
-				Module.olr(pSourceID, 1, 0, k);
+				Module.olr(pSourceID, 1, (byte*)0, k);
 			}
 			// The status byte is written before the event at +4 is set, so a woken waiter reads
 			// the new status.
@@ -576,7 +576,7 @@ internal unsafe partial class Module
 		// batch is refused and nothing is added.
 		while (b < NumConnections)
 		{
-			ConnArgs* ptr = Module.mwm(*(int*)((IntPtr)k + 16), (sbyte*)((IntPtr)pConnArgs[b] + 24));
+			ConnArgs* ptr = Module.mwm((CLinkTable*)*(int*)((IntPtr)k + 16), (sbyte*)((IntPtr)pConnArgs[b] + 24));
 			if (ptr != null && *(sbyte*)((IntPtr)ptr + 61) != 0)
 			{
 				result = 0;
@@ -591,7 +591,7 @@ internal unsafe partial class Module
 			{
 				// result holds only the last mwj return, and lqt runs only when that one was
 				// nonzero. With zero connections, lqt is still called and the result starts at 1.
-				result = Module.mwj(*(int*)((IntPtr)k + 16), pConnArgs[b]);
+				result = Module.mwj((CLinkTable*)*(int*)((IntPtr)k + 16), pConnArgs[b]);
 				Module.lqk((CConObjSvr*)((CWACPApp*)((IntPtr)k + 212)), (sbyte*)((IntPtr)pConnArgs[b] + 24));
 				b += 1;
 			}
@@ -624,7 +624,7 @@ internal unsafe partial class Module
 	
 	public static unsafe byte oma(CWACPApp* k, sbyte* pSourceID, uint ClassID, ushort ErrorCode)
 	{
-		return Module.olz(k, pSourceID, ClassID, ClassID, 2, ErrorCode, 0, 0);
+		return Module.olz(k, pSourceID, ClassID, ClassID, 2, ErrorCode, (byte*)0, 0);
 	}
 
 	
@@ -668,7 +668,7 @@ internal unsafe partial class Module
 		CRNDZDStd* result = null;
 		if (pSourceID != null)
 		{
-			ConnArgs* ptr = Module.mwm(*(int*)((IntPtr)k + 16), pSourceID);
+			ConnArgs* ptr = Module.mwm((CLinkTable*)*(int*)((IntPtr)k + 16), pSourceID);
 			if (ptr != null)
 			{
 				result = (CRNDZDStd*)((void*)(*(int*)((IntPtr)ptr + 76)));
@@ -683,7 +683,7 @@ internal unsafe partial class Module
 		int result = 0;
 		if (pSourceID != null)
 		{
-			ConnArgs* ptr = Module.mwm(*(int*)((IntPtr)k + 16), pSourceID);
+			ConnArgs* ptr = Module.mwm((CLinkTable*)*(int*)((IntPtr)k + 16), pSourceID);
 			if (ptr != null)
 			{
 				result = *(int*)((int)ptr + 12);
@@ -960,7 +960,7 @@ internal unsafe partial class Module
 		// Four bytes clear WaveIdentifier (+38) and Quality (+40). The sample buffer at +32 and
 		// its size at +36 are released and zeroed separately.
 		Module.memset((void*)((IntPtr)k + 38), 0, 4u);
-		Module.owk(0, *(int*)((IntPtr)k + 32));
+		Module.owk(0, (void*)*(int*)((IntPtr)k + 32));
 		*(int*)((IntPtr)k + 32) = 0;
 		*(short*)((IntPtr)k + 36) = 0;
 	}
@@ -990,7 +990,7 @@ internal unsafe partial class Module
 		if (pBuf != null)
 		{
 			*(short*)((IntPtr)k + 36) = (short)(NumElements << 1);
-			*(int*)((IntPtr)k + 32) = Module.owl(0, *(int*)((IntPtr)k + 32), *(ushort*)((IntPtr)k + 36));
+			*(int*)((IntPtr)k + 32) = (int)Module.owl(0, (void*)*(int*)((IntPtr)k + 32), *(ushort*)((IntPtr)k + 36));
 			if (*(int*)((IntPtr)k + 32) != 0)
 			{
 				Module.memcpy((void*)(*(int*)((IntPtr)k + 32)), (void*)pBuf, *(ushort*)((IntPtr)k + 36));
@@ -999,7 +999,7 @@ internal unsafe partial class Module
 		else
 		{
 			*(short*)((IntPtr)k + 36) = 0;
-			Module.owk(0, *(int*)((IntPtr)k + 32));
+			Module.owk(0, (void*)*(int*)((IntPtr)k + 32));
 			*(int*)((IntPtr)k + 32) = 0;
 		}
 	}

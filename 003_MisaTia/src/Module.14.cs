@@ -978,7 +978,7 @@ internal unsafe partial class Module
         {
             if ((present & 7) == 6)
             {
-                result = (ushort)pbe((sbyte*)*(int*)data);
+                result = (ushort)pbe((CDMOIBVector*)*(int*)data);
             }
             else
             {

@@ -16,16 +16,16 @@ internal unsafe partial class Module
             uint CBStringEnumOrDesign_sval;
 
             int int2;
-            int2 = owo(*(int*)((nint)k + 32));
+            int2 = owo((CDMOIBDictionary*)*(int*)((nint)k + 32));
 
             msgidx_pos = 0;
             CBStringEnumOrDesign_sval = (uint)(*(int*)pClassIDSeed);
 
-            owp(*(int*)((nint)k + 32), 1);
+            owp((CDMOIBDictionary*)*(int*)((nint)k + 32), 1);
           
             int int3;
             int3 = *(int*)((nint)k + 32);
-            s = ows(int3, (uint)(*(int*)pClassIDSeed));
+            s = ows((CDMOIBDictionary*)int3, (uint)(*(int*)pClassIDSeed));
 
             if (s != null)
             {
@@ -55,7 +55,7 @@ internal unsafe partial class Module
                 }
             }
 
-            owp(*(int*)((nint)k + 32), int2);
+            owp((CDMOIBDictionary*)*(int*)((nint)k + 32), int2);
         }
 
         byte SORT_FALLFORWARD_als = DESIGN_ELEMENT_TagNotFound_als;

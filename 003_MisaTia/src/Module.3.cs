@@ -1,17 +1,22 @@
-internal class Module
+internal partial class Module
 {
+    [System.Runtime.InteropServices.DllImport("libc", EntryPoint = "memcpy")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig), System.Security.SuppressUnmanagedCodeSecurityAttribute]
     public static extern unsafe void* memcpy(void* p0, void* p1, uint p2);
 
+    [System.Runtime.InteropServices.DllImport("libc", EntryPoint = "free")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig), System.Security.SuppressUnmanagedCodeSecurityAttribute]
     public static extern unsafe void delete(void* p0);
 
+    [System.Runtime.InteropServices.DllImport("libc", EntryPoint = "memset")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig), System.Security.SuppressUnmanagedCodeSecurityAttribute]
     public static extern unsafe void* memset(void* p0, int p1, uint p2);
 
+    [System.Runtime.InteropServices.DllImport("libc", EntryPoint = "atol")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig), System.Security.SuppressUnmanagedCodeSecurityAttribute]
     public static extern unsafe int atol(sbyte* p0);
 
+    [System.Runtime.InteropServices.DllImport("libc", EntryPoint = "strlen")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig), System.Security.SuppressUnmanagedCodeSecurityAttribute]
     public static extern unsafe uint strlen(sbyte* p0);
 
@@ -332,7 +337,7 @@ internal class Module
         if (pBuf != null)
         {
             *(short*)((nint)k + 36) = (short)((NumElements + 1) * 2);
-            *(int*)((nint)k + 32) = owl(0, *(int*)((nint)k + 32), *(ushort*)((nint)k + 36));
+            *(int*)((nint)k + 32) = (int)owl(0, (void*)*(int*)((nint)k + 32), *(ushort*)((nint)k + 36));
             // The pointer returned by owl replaces the stored one. A zero result skips the fill
             // and copy but keeps the new size.
             if (*(int*)((nint)k + 32) != 0)
@@ -347,7 +352,7 @@ internal class Module
         else
         {
             *(short*)((nint)k + 36) = 0;
-            owk(0, *(int*)((nint)k + 32));
+            owk(0, (void*)*(int*)((nint)k + 32));
             *(int*)((nint)k + 32) = 0;
         }
     }
@@ -629,7 +634,7 @@ internal class Module
         memset((void *)((nint)k + 40), 0, 28u);
         // The message buffer is released, and its pointer and size are zeroed so no later call
         // uses the old buffer.
-        owk(0, *(int*)((nint)k + 32));
+        owk(0, (void*)*(int*)((nint)k + 32));
         *(int*)((nint)k + 32) = 0;
         *(short*)((nint)k + 36) = 0;
     }
@@ -689,7 +694,7 @@ internal class Module
         if (pBuf != null)
         {
             *(ushort*)((nint)k + 36) = NumElements;
-            *(int*)((nint)k + 32) = owl(0, *(int*)((nint)k + 32), *(ushort*)((nint)k + 36));
+            *(int*)((nint)k + 32) = (int)owl(0, (void*)*(int*)((nint)k + 32), *(ushort*)((nint)k + 36));
             // The size is stored before owl is called. A zero result leaves that size paired with
             // a null pointer.
             if (*(int*)((nint)k + 32) != 0)
@@ -700,7 +705,7 @@ internal class Module
         else
         {
             *(short*)((nint)k + 36) = 0;
-            owk(0, *(int*)((nint)k + 32));
+            owk(0, (void*)*(int*)((nint)k + 32));
             *(int*)((nint)k + 32) = 0;
         }
     }
@@ -827,7 +832,7 @@ internal class Module
         // The 28 bytes from offset 32 cover the class ID, the description length and the 20-byte
         // description.
         memset((void *)((nint)k + 32), 0, 28u);
-        owk(0, *(int*)((nint)k + 68));
+        owk(0, (void*)*(int*)((nint)k + 68));
         *(int*)((nint)k + 68) = 0;
     }
 
@@ -893,7 +898,7 @@ internal class Module
     {
         if (NewData != null)
         {
-            *(int*)((nint)k + 68) = owl(0, *(int*)((nint)k + 68), Size);
+            *(int*)((nint)k + 68) = (int)owl(0, (void*)*(int*)((nint)k + 68), Size);
             // The size at 72 is updated only when the buffer exists, so a failed allocation keeps
             // the old size.
             if (*(int*)((nint)k + 68) != 0)
@@ -906,7 +911,7 @@ internal class Module
         else
         {
             // The size at offset 72 is not cleared here.
-            owk(0, *(int*)((nint)k + 68));
+            owk(0, (void*)*(int*)((nint)k + 68));
             *(int*)((nint)k + 68) = 0;
         }
     }
@@ -1128,7 +1133,7 @@ internal class Module
     {
         if (NewData != null)
         {
-            *(int*)((nint)k + 32) = owl(0, *(int*)((nint)k + 32), Size);
+            *(int*)((nint)k + 32) = (int)owl(0, (void*)*(int*)((nint)k + 32), Size);
             // The size at 36 changes only when the buffer exists.
             if (*(int*)((nint)k + 32) != 0)
             {
@@ -1138,7 +1143,7 @@ internal class Module
         }
         else
         {
-            owk(0, *(int*)((nint)k + 32));
+            owk(0, (void*)*(int*)((nint)k + 32));
             *(int*)((nint)k + 32) = 0;
         }
     }

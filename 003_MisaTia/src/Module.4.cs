@@ -19,7 +19,7 @@ partial class Module
             *((int*)((nint)k + 52)) = *((int*)((nint)sAddr + 8));
 
             /* SET THE BINDING PORT */
-            mke(k, *((int*)((nint)sAddr + 4)));
+            mke(k, (sbyte*)*((int*)((nint)sAddr + 4)));
             // These 16 bytes are the sockaddr that mkn hands to sendto with length 16.
             memcpy((void*)((nint)k + 76), (void*)((nint)sAddr + 16), 16u);
         }

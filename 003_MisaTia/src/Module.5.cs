@@ -114,11 +114,11 @@ internal partial class Module
 	{
 		CInterchange* ptr = (CInterchange*)pData;
 		oms((CWACPMutex*)((long)ptr + 20L), uint.MaxValue);
-		omx(*(int*)((long)ptr + 262216L), uint.MaxValue);
+		omx((CWACPSemaphore*)*(int*)((long)ptr + 262216L), uint.MaxValue);
 		while (mvc(ptr) == 1)
 		{
 			muz(ptr);
-			omx(*(int*)((long)ptr + 262216L), uint.MaxValue);
+			omx((CWACPSemaphore*)*(int*)((long)ptr + 262216L), uint.MaxValue);
 		}
 		omt((CWACPMutex*)((long)ptr + 20L));
 		return 1u;
@@ -154,7 +154,7 @@ internal partial class Module
 					ConnArgs* val = mwm((CLinkTable*)((long)k + 64L), (sbyte*)pData);
 					if ((nint)val != 0L)
 					{
-						result = lpt(*(int*)((long)k + 262212L), val);
+						result = lpt((CCommSvr*)*(int*)((long)k + 262212L), val);
 					}
 				}
 				break;
@@ -201,7 +201,7 @@ internal partial class Module
 		{
 			*(int*)OutSize = (int)Size + 11;
 		}
-		ptr = (byte*)owi(0u, *(uint*)OutSize);
+		ptr = (byte*)owi(0, *(uint*)OutSize);
 		if (ptr != null)
 		{
 			ptr2 = ptr;
@@ -254,12 +254,12 @@ internal partial class Module
 		ptr = mwm((CLinkTable*)((long)k + 64L), pSourceID);
 		if ((nint)ptr != 0L && ((sbyte)(*(byte*)((long)ptr + 61L)) == 1))
 		{
-			b = lpv(*(int*)((long)k + 262212L), ptr);
+			b = lpv((CCommSvr*)*(int*)((long)k + 262212L), ptr);
 			if ((b & 0xFF) == 1)
 			{
 				*(sbyte*)((long)ptr + 60L) = 0;
 				*(sbyte*)((long)ptr + 61L) = 0;
-				owk(0, *(int*)((long)ptr + 64L));
+				owk(0, (void*)*(int*)((long)ptr + 64L));
 				*(int*)((long)ptr + 64L) = 0;
 				if (*(int*)((long)ptr + 76L) != 0)
 				{
@@ -285,7 +285,7 @@ internal partial class Module
 		otv((DtData*)k, 0);
 		ott((DtData*)k, 0);
 		memset((CInterpDStd*)((long)k + 38L), 0, 84u);
-		owk(0, *(int*)((long)k + 32L));
+		owk(0, (void*)*(int*)((long)k + 32L));
 		*(int*)((long)k + 32L) = 0;
 		*(short*)((long)k + 36L) = 0;
 	}
@@ -348,7 +348,7 @@ internal partial class Module
 		if ((nint)pBuf != 0L)
 		{
 			*(short*)((long)k + 36L) = (short)((NumElements + 1) * 2);
-			*(int*)((long)k + 32L) = owl(0, *(int*)((long)k + 32L), *(ushort*)((long)k + 36L));
+			*(int*)((long)k + 32L) = (int)owl(0, (void*)*(int*)((long)k + 32L), *(ushort*)((long)k + 36L));
 			if ((nint)(*(int*)((long)k + 32L)) != 0L)
 			{
 				memset((void*)(*(int*)((long)k + 32L)), 0, *(ushort*)((long)k + 36L));
@@ -358,7 +358,7 @@ internal partial class Module
 		else
 		{
 			*(short*)((long)k + 36L) = 0;
-			owk(0, *(int*)((long)k + 32L));
+			owk(0, (void*)*(int*)((long)k + 32L));
 			*(int*)((long)k + 32L) = 0;
 		}
 	}
@@ -434,7 +434,7 @@ internal partial class Module
 					ushort* ptr2 = null;
 					// Scratch wide buffer of Len elements. It is freed right after the setter
 					// copies from it.
-					ptr2 = (ushort*)owi(0u, (uint)(Len * 2));
+					ptr2 = (ushort*)owi(0, (uint)(Len * 2));
 					if ((nint)ptr2 != 0L)
 					{
 						strtowcs(ptr2, sTag, (uint)Len);
@@ -455,7 +455,7 @@ internal partial class Module
 				else if (*(uint*)((long)k + 24L) == (long)k + 32L)
 				{
 					ptr = null;
-					ptr = (ushort*)owi(0u, (uint)(Len * 2));
+					ptr = (ushort*)owi(0, (uint)(Len * 2));
 					if ((nint)ptr != 0L)
 					{
 						strtowcs(ptr, sTag, (uint)Len);
@@ -802,7 +802,7 @@ internal partial class Module
 	{
 		otv((DtData*)k, 0);
 		ott((DtData*)k, 0);
-		owk(0, *(int*)((long)k + 32L));
+		owk(0, (void*)*(int*)((long)k + 32L));
 		*(int*)((long)k + 32L) = 0;
 		*(short*)((long)k + 36L) = 0;
 	}
@@ -812,7 +812,7 @@ internal partial class Module
 		if ((nint)pBuf != 0L)
 		{
 			*(short*)((long)k + 36L) = (short)((NumElements + 1) * 2);
-			*(int*)((long)k + 32L) = owl(0, *(int*)((long)k + 32L), *(ushort*)((long)k + 36L));
+			*(int*)((long)k + 32L) = (int)owl(0, (void*)*(int*)((long)k + 32L), *(ushort*)((long)k + 36L));
 			if ((nint)(*(int*)((long)k + 32L)) != 0L)
 			{
 				memset((void*)(*(int*)((long)k + 32L)), 0, *(ushort*)((long)k + 36L));
@@ -822,7 +822,7 @@ internal partial class Module
 		else
 		{
 			*(short*)((long)k + 36L) = 0;
-			owk(0, *(int*)((long)k + 32L));
+			owk(0, (void*)*(int*)((long)k + 32L));
 			*(int*)((long)k + 32L) = 0;
 		}
 	}
@@ -867,7 +867,7 @@ internal partial class Module
 		if (*(int*)((long)k + 24L) != 0 && (sbyte)(*(byte*)((long)k + 12L)) != 0 && *sTag != 10 && (*(uint*)((long)k + 24L) == (long)k + 32L))
 		{
 			ushort* ptr = null;
-			ptr = (ushort*)owi(0u, (uint)(Len * 2));
+			ptr = (ushort*)owi(0, (uint)(Len * 2));
 			if ((nint)ptr != 0L)
 			{
 				strtowcs(ptr, sTag, (uint)Len);
@@ -898,7 +898,7 @@ internal partial class Module
 		byte result = 0;
 		if ((nint)(*(int*)((long)k + 4L)) != 0L)
 		{
-			result = olv(*(int*)((long)k + 4L), pConnArgs, NumConnections);
+			result = olv((CWACPApp*)*(int*)((long)k + 4L), pConnArgs, NumConnections);
 		}
 		byte b = result;
 		return b;
@@ -909,7 +909,7 @@ internal partial class Module
 		byte result = 0;
 		if ((nint)(*(int*)((long)k + 4L)) != 0L && (nint)pSourceID != 0L)
 		{
-			result = olw(*(int*)((long)k + 4L), pSourceID);
+			result = olw((CWACPApp*)*(int*)((long)k + 4L), pSourceID);
 		}
 		byte b = result;
 		return b;
@@ -920,7 +920,7 @@ internal partial class Module
 		byte result = 0;
 		if ((nint)(*(int*)((long)k + 4L)) != 0L && (nint)pSourceID != 0L)
 		{
-			result = olx(*(int*)((long)k + 4L), pSourceID);
+			result = olx((CWACPApp*)*(int*)((long)k + 4L), pSourceID);
 		}
 		byte b = result;
 		return b;
@@ -931,7 +931,7 @@ internal partial class Module
 		byte result = 0;
 		if ((nint)(*(int*)((long)k + 4L)) != 0L && (nint)pSourceID != 0L)
 		{
-			result = oly(*(int*)((long)k + 4L), pSourceID, Family, Genus, Species, pBuf, BufSize, bEncryptionOn);
+			result = oly((CWACPApp*)*(int*)((long)k + 4L), pSourceID, Family, Genus, Species, pBuf, BufSize, bEncryptionOn);
 		}
 		byte b = result;
 		return b;
@@ -942,7 +942,7 @@ internal partial class Module
 		byte result = 0;
 		if ((nint)(*(int*)((long)k + 4L)) != 0L && (nint)pSourceID != 0L)
 		{
-			result = olz(*(int*)((long)k + 4L), pSourceID, MsgClassID, ErrClassID, ErrorSpecies, ErrorCode, pData, DataSize);
+			result = olz((CWACPApp*)*(int*)((long)k + 4L), pSourceID, MsgClassID, ErrClassID, ErrorSpecies, ErrorCode, pData, DataSize);
 		}
 		byte b = result;
 		return b;
@@ -954,7 +954,7 @@ internal partial class Module
 		if ((nint)(*(int*)((long)k + 4L)) != 0L && (nint)pSourceID != 0L)
 		{
 			// Uses ClassID for both class arguments, error species 2 and no data.
-			result = olz(*(int*)((long)k + 4L), pSourceID, ClassID, ClassID, 2, ErrorCode, null, 0);
+			result = olz((CWACPApp*)*(int*)((long)k + 4L), pSourceID, ClassID, ClassID, 2, ErrorCode, null, 0);
 		}
 		byte b = result;
 		return b;
@@ -965,7 +965,7 @@ internal partial class Module
 		byte result = 0;
 		if ((nint)(*(int*)((long)k + 4L)) != 0L && (nint)pSourceID != 0L)
 		{
-			result = omb(*(int*)((long)k + 4L), pSourceID, Options, bSyncFlag, Interval, TimeOut);
+			result = omb((CWACPApp*)*(int*)((long)k + 4L), pSourceID, Options, bSyncFlag, Interval, TimeOut);
 		}
 		byte b = result;
 		return b;
@@ -976,7 +976,7 @@ internal partial class Module
 		byte result = 0;
 		if ((nint)(*(int*)((long)k + 4L)) != 0L && (nint)pSourceID != 0L)
 		{
-			result = omc(*(int*)((long)k + 4L), pSourceID, pOptions, pInterval, pTimeOut);
+			result = omc((CWACPApp*)*(int*)((long)k + 4L), pSourceID, pOptions, pInterval, pTimeOut);
 		}
 		byte b = result;
 		return b;
@@ -986,7 +986,7 @@ internal partial class Module
 	{
 		if ((nint)(*(int*)((long)k + 4L)) != 0L)
 		{
-			olt(*(int*)((long)k + 4L));
+			olt((CWACPApp*)*(int*)((long)k + 4L));
 		}
 	}
 
@@ -996,7 +996,7 @@ internal partial class Module
 		byte* ptr2 = null;
 		if ((nint)(*(int*)((long)k + 4L)) != 0L && (nint)pSourceID != 0L)
 		{
-			ptr = omi(*(int*)((long)k + 4L), pSourceID);
+			ptr = omi((CWACPApp*)*(int*)((long)k + 4L), pSourceID);
 			if ((nint)ptr != 0L)
 			{
 				ptr2 = npu(ptr, pGUIDSize);
@@ -1011,7 +1011,7 @@ internal partial class Module
 		CRNDZDStd* ptr = null;
 		if ((nint)(*(int*)((long)k + 4L)) != 0L && (nint)pSourceID != 0L)
 		{
-			ptr = omi(*(int*)((long)k + 4L), pSourceID);
+			ptr = omi((CWACPApp*)*(int*)((long)k + 4L), pSourceID);
 		}
 		CRNDZDStd* intPtr = ptr;
 		return intPtr;
@@ -1022,7 +1022,7 @@ internal partial class Module
 		int result = 0;
 		if ((nint)(*(int*)((long)k + 4L)) != 0L && (nint)pSourceID != 0L)
 		{
-			result = omj(*(int*)((long)k + 4L), pSourceID);
+			result = omj((CWACPApp*)*(int*)((long)k + 4L), pSourceID);
 		}
 		return result;
 	}

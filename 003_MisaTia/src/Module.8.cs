@@ -733,7 +733,7 @@ internal partial class Module
     {
         uint num = 0U;
         if (ConnType == 0)
-            ols(*(int*)k, pSourceID, 0);
+            ols((CWACPApp*)*(int*)k, pSourceID, 0);
         var num4 = num;
         return num4;
     }

@@ -166,7 +166,7 @@ internal partial class Module
                     ArrayOfNumbers = default;
                     // Len * 2 bytes hold Len 16-bit characters, so Len 10 needs 20 bytes. The
                     // length passed on is Len, counted in characters.
-                    ArrayOfNumbers = (ushort*)owi(default, (uint)(Len * 2));
+                    ArrayOfNumbers = (ushort*)owi(0, (uint)(Len * 2));
                     if (ArrayOfNumbers != null)
                     {
                         strtowcs(ArrayOfNumbers, sTag, (uint)Len);
@@ -174,12 +174,12 @@ internal partial class Module
                     }
 
                     // Runs on both paths, including when the allocation returned null.
-                    owk(default, ArrayOfNumbers);
+                    owk(0, ArrayOfNumbers);
                 }
                 else if ((nint)(nuint)(uint)(*(int*)((nint)k + 24)) == (nint)(nuint)((nint)k + 40))
                 {
                     pObj = default;
-                    pObj = (ushort*)owi(default, (uint)(Len * 2));
+                    pObj = (ushort*)owi(0, (uint)(Len * 2));
                     if (pObj != null)
                     {
                         strtowcs(pObj, sTag, (uint)Len);
@@ -187,7 +187,7 @@ internal partial class Module
                     }
 
                     // Runs on both paths, as for the text field at offset 32.
-                    owk(default, pObj);
+                    owk(0, pObj);
                 }
             }
         }
@@ -645,7 +645,7 @@ internal partial class Module
                 {
                     pObj = default;
                     nIdx2 = (ushort)CalcArrayLength(sTag, (uint)Len);
-                    pObj = (byte*)owi(default, nIdx2);
+                    pObj = (byte*)owi(0, nIdx2);
                     if (pObj != null)
                     {
                         sCur = sTag;
@@ -668,13 +668,13 @@ internal partial class Module
                     // field all zero. It also leaves the field zero when the count from
                     // CalcArrayLength is over 12.
                     mbg(k, pObj, nIdx2);
-                    owk(default, pObj);
+                    owk(0, pObj);
                 }
                 else if ((nint)(nuint)(uint)(*(int*)((nint)k + 24)) == (nint)(nuint)((nint)k + 48))
                 {
                     ByteBufferOfSigned = default;
                     nIdx = (ushort)CalcArrayLength(sTag, (uint)Len);
-                    ByteBufferOfSigned = (byte*)owi(default, nIdx);
+                    ByteBufferOfSigned = (byte*)owi(0, nIdx);
                     if (ByteBufferOfSigned != null)
                     {
                         sCur = sTag;
@@ -693,7 +693,7 @@ internal partial class Module
                     // Same rule as the first list: a null buffer or a count over 12 leaves the
                     // field zeroed.
                     mbi(k, ByteBufferOfSigned, nIdx);
-                    owk(default, ByteBufferOfSigned);
+                    owk(0, ByteBufferOfSigned);
                 }
             }
         }
@@ -1015,7 +1015,7 @@ internal partial class Module
         memset((void*)((nint)k + 40), 0, 108u);
         // The block must be released before offset 32 is zeroed, or its pointer would be lost.
         // Zeroing afterwards keeps a later reset from releasing the same block twice.
-        owk(default, *(int*)((nint)k + 32));
+        owk(0, (void*)*(int*)((nint)k + 32));
         *(int*)((nint)k + 32) = 0;
         *(short*)((nint)k + 36) = 0;
     }

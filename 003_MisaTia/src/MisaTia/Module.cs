@@ -1,5 +1,3 @@
-namespace MisaTia
-{
     partial class Module
     {
         public unsafe static void ntf(CSESDEcgTest* k, ushort* pBuf, ushort NumElements)
@@ -9,7 +7,7 @@ namespace MisaTia
             if (pBuf != null)
             {
                 *(short*)((byte*)k + 1280) = (short)((NumElements + 1) * 2);
-                *(int*)((byte*)k + 1276) = owl(0, *(int*)((byte*)k + 1276), *(ushort*)((byte*)k + 1280));
+                *(int*)((byte*)k + 1276) = (int)owl(0, (void*)*(int*)((byte*)k + 1276), *(ushort*)((byte*)k + 1280));
                 if (*(int*)((byte*)k + 1276) != 0)
                 {
                     memset((void*)*(int*)((byte*)k + 1276), 0, *(ushort*)((byte*)k + 1280));
@@ -42,7 +40,7 @@ namespace MisaTia
             if (pBuf != null)
             {
                 *(short*)((byte*)k + 1288) = (short)((NumElements + 1) * 2);
-                *(int*)((byte*)k + 1284) = owl(0, *(int*)((byte*)k + 1284), *(ushort*)((byte*)k + 1288));
+                *(int*)((byte*)k + 1284) = (int)owl(0, (void*)*(int*)((byte*)k + 1284), *(ushort*)((byte*)k + 1288));
                 if (*(int*)((byte*)k + 1284) != 0)
                 {
                     memset((void*)*(int*)((byte*)k + 1284), 0, *(ushort*)((byte*)k + 1288));
@@ -75,7 +73,7 @@ namespace MisaTia
             if (pBuf != null)
             {
                 *(short*)((byte*)k + 1296) = (short)((NumElements + 1) * 2);
-                *(int*)((byte*)k + 1292) = owl(0, *(int*)((byte*)k + 1292), *(ushort*)((byte*)k + 1296));
+                *(int*)((byte*)k + 1292) = (int)owl(0, (void*)*(int*)((byte*)k + 1292), *(ushort*)((byte*)k + 1296));
                 if (*(int*)((byte*)k + 1292) != 0)
                 {
                     memset((void*)*(int*)((byte*)k + 1292), 0, *(ushort*)((byte*)k + 1296));
@@ -108,7 +106,7 @@ namespace MisaTia
             if (pBuf != null)
             {
                 *(short*)((byte*)k + 1304) = (short)((NumElements + 1) * 2);
-                *(int*)((byte*)k + 1300) = owl(0, *(int*)((byte*)k + 1300), *(ushort*)((byte*)k + 1304));
+                *(int*)((byte*)k + 1300) = (int)owl(0, (void*)*(int*)((byte*)k + 1300), *(ushort*)((byte*)k + 1304));
                 if (*(int*)((byte*)k + 1300) != 0)
                 {
                     memset((void*)*(int*)((byte*)k + 1300), 0, *(ushort*)((byte*)k + 1304));
@@ -141,7 +139,7 @@ namespace MisaTia
             if (pBuf != null)
             {
                 *(short*)((byte*)k + 1312) = (short)((NumElements + 1) * 2);
-                *(int*)((byte*)k + 1308) = owl(0, *(int*)((byte*)k + 1308), *(ushort*)((byte*)k + 1312));
+                *(int*)((byte*)k + 1308) = (int)owl(0, (void*)*(int*)((byte*)k + 1308), *(ushort*)((byte*)k + 1312));
                 if (*(int*)((byte*)k + 1308) != 0)
                 {
                     memset((void*)*(int*)((byte*)k + 1308), 0, *(ushort*)((byte*)k + 1312));
@@ -174,7 +172,7 @@ namespace MisaTia
             if (pBuf != null)
             {
                 *(short*)((byte*)k + 1320) = (short)((NumElements + 1) * 2);
-                *(int*)((byte*)k + 1316) = owl(0, *(int*)((byte*)k + 1316), *(ushort*)((byte*)k + 1320));
+                *(int*)((byte*)k + 1316) = (int)owl(0, (void*)*(int*)((byte*)k + 1316), *(ushort*)((byte*)k + 1320));
                 if (*(int*)((byte*)k + 1316) != 0)
                 {
                     memset((void*)*(int*)((byte*)k + 1316), 0, *(ushort*)((byte*)k + 1320));
@@ -207,7 +205,7 @@ namespace MisaTia
             if (pBuf != null)
             {
                 *(short*)((byte*)k + 1328) = (short)((NumElements + 1) * 2);
-                *(int*)((byte*)k + 1324) = owl(0, *(int*)((byte*)k + 1324), *(ushort*)((byte*)k + 1328));
+                *(int*)((byte*)k + 1324) = (int)owl(0, (void*)*(int*)((byte*)k + 1324), *(ushort*)((byte*)k + 1328));
                 if (*(int*)((byte*)k + 1324) != 0)
                 {
                     memset((void*)*(int*)((byte*)k + 1324), 0, *(ushort*)((byte*)k + 1328));
@@ -240,7 +238,7 @@ namespace MisaTia
             if (pBuf != null)
             {
                 *(short*)((byte*)k + 1336) = (short)((NumElements + 1) * 2);
-                *(int*)((byte*)k + 1332) = owl(0, *(int*)((byte*)k + 1332), *(ushort*)((byte*)k + 1336));
+                *(int*)((byte*)k + 1332) = (int)owl(0, (void*)*(int*)((byte*)k + 1332), *(ushort*)((byte*)k + 1336));
                 if (*(int*)((byte*)k + 1332) != 0)
                 {
                     memset((void*)*(int*)((byte*)k + 1332), 0, *(ushort*)((byte*)k + 1336));
@@ -273,7 +271,7 @@ namespace MisaTia
             if (pBuf != null)
             {
                 *(short*)((byte*)k + 1344) = (short)((NumElements + 1) * 2);
-                *(int*)((byte*)k + 1340) = owl(0, *(int*)((byte*)k + 1340), *(ushort*)((byte*)k + 1344));
+                *(int*)((byte*)k + 1340) = (int)owl(0, (void*)*(int*)((byte*)k + 1340), *(ushort*)((byte*)k + 1344));
                 if (*(int*)((byte*)k + 1340) != 0)
                 {
                     memset((void*)*(int*)((byte*)k + 1340), 0, *(ushort*)((byte*)k + 1344));
@@ -306,7 +304,7 @@ namespace MisaTia
             if (pBuf != null)
             {
                 *(short*)((byte*)k + 1352) = (short)((NumElements + 1) * 2);
-                *(int*)((byte*)k + 1348) = owl(0, *(int*)((byte*)k + 1348), *(ushort*)((byte*)k + 1352));
+                *(int*)((byte*)k + 1348) = (int)owl(0, (void*)*(int*)((byte*)k + 1348), *(ushort*)((byte*)k + 1352));
                 if (*(int*)((byte*)k + 1348) != 0)
                 {
                     memset((void*)*(int*)((byte*)k + 1348), 0, *(ushort*)((byte*)k + 1352));
@@ -339,7 +337,7 @@ namespace MisaTia
             if (pBuf != null)
             {
                 *(short*)((byte*)k + 1360) = (short)((NumElements + 1) * 2);
-                *(int*)((byte*)k + 1356) = owl(0, *(int*)((byte*)k + 1356), *(ushort*)((byte*)k + 1360));
+                *(int*)((byte*)k + 1356) = (int)owl(0, (void*)*(int*)((byte*)k + 1356), *(ushort*)((byte*)k + 1360));
                 if (*(int*)((byte*)k + 1356) != 0)
                 {
                     memset((void*)*(int*)((byte*)k + 1356), 0, *(ushort*)((byte*)k + 1360));
@@ -372,7 +370,7 @@ namespace MisaTia
             if (pBuf != null)
             {
                 *(short*)((byte*)k + 1368) = (short)((NumElements + 1) * 2);
-                *(int*)((byte*)k + 1364) = owl(0, *(int*)((byte*)k + 1364), *(ushort*)((byte*)k + 1368));
+                *(int*)((byte*)k + 1364) = (int)owl(0, (void*)*(int*)((byte*)k + 1364), *(ushort*)((byte*)k + 1368));
                 if (*(int*)((byte*)k + 1364) != 0)
                 {
                     memset((void*)*(int*)((byte*)k + 1364), 0, *(ushort*)((byte*)k + 1368));
@@ -882,4 +880,3 @@ namespace MisaTia
             *(ushort*)((byte*)k + 1320) = new_BestEffort;
         }
     }
-}

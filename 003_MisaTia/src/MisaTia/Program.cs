@@ -1,4 +1,3 @@
-namespace MisaTia;
 
 internal static partial class Module
 {
@@ -6,29 +5,23 @@ internal static partial class Module
     /// These externs are resolved to native code. SuppressUnmanagedCodeSecurity skips the security
     /// stack walk on each call, so pointers and lengths pass through unchecked.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(
-        System.Runtime.CompilerServices.MethodImplOptions.Unmanaged
-        | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* memcpy(void* p0, void* p1, uint p2);
-
+    [System.Runtime.InteropServices.DllImport("libc", EntryPoint = "free")]
     [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.Unmanaged
         | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void FreeMemory(void* p0);
 
-    [System.Runtime.CompilerServices.MethodImpl(
-        System.Runtime.CompilerServices.MethodImplOptions.Unmanaged
-        | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint strlen(sbyte* p0);
-
-    [System.Runtime.CompilerServices.MethodImpl(
-        System.Runtime.CompilerServices.MethodImplOptions.Unmanaged
-        | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint wcslen(ushort* p0);
+    /// <summary>
+    /// UTF-16 length; glibc's wchar_t is 32 bits wide, so this one is C#.
+    /// </summary>
+    public static unsafe uint wcslen(ushort* p0)
+    {
+        uint n = 0;
+        while (p0[n] != 0)
+            n++;
+        return n;
+    }
 
     /// <summary>
     /// Bit 0x80 of the flag byte at +42 is the dirty flag; -129 is ~0x80, which clears only that
@@ -127,13 +120,13 @@ internal static partial class Module
 
     public static unsafe CDMOIBData_u* GetMemberData(CDMOIBObject* k, ushort MemberID)
     {
-        var s = ozp(k, MemberID, 0);
+        var s = ozp(k, MemberID, (ushort*)0);
         return s;
     }
 
     public static unsafe CDMOIBData_u* GetOffsetData(CDMOIBObject* k, ushort Offset)
     {
-        var s = ozq(k, Offset, 0);
+        var s = ozq(k, Offset, (ushort*)0);
         return s;
     }
 
@@ -143,7 +136,7 @@ internal static partial class Module
     /// </summary>
     public static unsafe CDMOIBData_u* GetMemberDataConst(CDMOIBObject* k, ushort MemberID)
     {
-        var s = ozp(k, MemberID, 0);
+        var s = ozp(k, MemberID, (ushort*)0);
         return s;
     }
 
@@ -152,7 +145,7 @@ internal static partial class Module
     /// </summary>
     public static unsafe CDMOIBData_u* GetIndexData(CDMOIBObject* k, ushort Index)
     {
-        var s = ozq(k, Index, 0);
+        var s = ozq(k, Index, (ushort*)0);
         return s;
     }
 

@@ -1,0 +1,1137 @@
+using System.Runtime.InteropServices;
+using System.Threading;
+
+/// <summary>
+/// The host's notice routine: olr hands it every message that arrives for the application and
+/// every link event, with the source ID, the class ID and the message body (null for an event).
+/// </summary>
+internal unsafe delegate uint HostNotice(sbyte* pSourceID, uint ClassID, byte* pBuf, void* pApp);
+
+/// <summary>
+/// The stack, transport and application layers that were not shipped. How the pieces meet:
+/// - Sending: oly -> mrb (router) -> the object server of the family (class tag at +0 = the family
+///   it serves: 29 CFmRNDZObjSvr, 28 CTrapObjSvr, 30 CConObjSvr, any other value an observer with a
+///   CMsgSvr at +8) -> its CMsgSvr -> MsgSvr_Send -> the CMsgSvr's link (+52, the CInterchange)
+///   -> SendPacket (GeneratePacket frame) -> CommSvr_Send -> the link's transport (mkn).
+///   Frame payload: the 4-byte class ID, big-endian, then the message body.
+/// - Receiving: CommSvr_Read (one thread a link) -> PutPacket (the interchange's input queue and
+///   semaphore) -> muo -> muz (frame and CRC check, ConnArgs lookup) -> family 29 to olo, every other
+///   family to olr (the host).
+/// Layouts added here (003 offsets): CInterchange +28 uint8QManager (input queue), +52 CWACPMutex
+/// (queue lock), +56 CFmRouter*; CCommSvr +4 CInterchange*; ConnArgs +0 1 = connects / 0 = listens,
+/// +4 reader thread (GCHandle), +18 port, +24 ID (the connection string), +60 status, +61 link
+/// open, +64 receive buffer, +68 CEthCommSvr*, +72 ConnObj*, +76 peer CRNDZDStd*; CEthCommSvr +0
+/// class tag, +56 stack type.
+/// </summary>
+internal partial class Module
+{
+    // Class tag of the Ethernet comm server (+0 of a link's transport at ConnArgs+68).
+    public const int CommSvrClassCEthCommSvr = 1;
+
+    // Size of a link's receive buffer (ConnArgs+64), so also the largest frame a link takes.
+    const uint LinkBufferSize = 65536u;
+
+    // The host's notice routine (olr); set by the program's start.
+    public static HostNotice olrHost;
+
+    // BSD sockets of libc: for IPv4 their constants and sockaddr_in agree with Winsock's.
+    [DllImport("libc", EntryPoint = "socket")] static extern int socket(int af, int type, int protocol);
+    [DllImport("libc", EntryPoint = "connect")] static extern unsafe int connect(int s, void* name, int namelen);
+    [DllImport("libc", EntryPoint = "bind")] static extern unsafe int bind(int s, void* name, int namelen);
+    [DllImport("libc", EntryPoint = "listen")] static extern int listen(int s, int backlog);
+    [DllImport("libc", EntryPoint = "accept")] static extern unsafe int accept(int s, void* addr, int* addrlen);
+    [DllImport("libc", EntryPoint = "recv")] static extern unsafe int recv(int s, void* buf, int len, int flags);
+    [DllImport("libc", EntryPoint = "recvfrom")] static extern unsafe int recvfrom(int s, void* buf, int len, int flags, void* from, int* fromlen);
+    [DllImport("libc", EntryPoint = "shutdown")] static extern int shutdown(int s, int how);
+
+    // ---------------------------------------------------------------- CCommSvr
+
+    // CCommSvr::~CCommSvr: closes every link still open, so no reader outlives the server.
+    public static unsafe void lpo(CCommSvr* k)
+    {
+        CInterchange* pInterchange = (CInterchange*)*(int*)((nint)k + 4);
+        if (pInterchange != null)
+        {
+            for (int i = 0; i < 65535; i++)
+            {
+                ConnArgs* c = (ConnArgs*)*(int*)((nint)pInterchange + 68 + i * 4);
+                if (c != null && *(sbyte*)((nint)c + 61) == 1)
+                {
+                    lpv(k, c);
+                }
+            }
+        }
+        *(int*)((nint)k + 4) = 0;
+    }
+
+    /// <summary>
+    /// CCommSvr::Connect: opens the link's transport. A link that connects (ConnArgs+0 == 1) gets a
+    /// socket connected to the peer (TCP) or bound to any port (UDP); a listening link gets one
+    /// bound to its address (TCP also listens) and learns the peer when it comes. The socket goes
+    /// to the Ethernet comm server through mki, the link is marked open (+61) and a reader thread
+    /// starts. Returns 1 when open.
+    /// </summary>
+    public static unsafe byte lpt(CCommSvr* k, ConnArgs* c)
+    {
+        byte result = 0;
+        CEthCommSvr* eth = (CEthCommSvr*)*(int*)((nint)c + 68);
+        if (eth != null && *(int*)eth == CommSvrClassCEthCommSvr && *(sbyte*)((nint)c + 61) != 1)
+        {
+            ushort protocol = *(ushort*)((nint)eth + 40);
+            byte* peer = (byte*)((nint)eth + 76);
+            int s = socket(2, protocol == 6 ? 1 : 2, protocol);
+            if (s != -1)
+            {
+                bool opened;
+                if (*(sbyte*)c == 1)
+                {
+                    if (protocol == 6)
+                    {
+                        opened = connect(s, peer, 16) == 0;
+                    }
+                    else
+                    {
+                        byte* any = stackalloc byte[16];
+                        memset(any, 0, 16u);
+                        any[0] = 2;
+                        opened = bind(s, any, 16) == 0;
+                    }
+                }
+                else
+                {
+                    opened = bind(s, peer, 16) == 0 && (protocol != 6 || listen(s, 1) == 0);
+                    // The address was our own; the peer's is learnt from what arrives.
+                    memset(peer, 0, 16u);
+                }
+                if (opened)
+                {
+                    byte* rec = stackalloc byte[32];
+                    *(ushort*)rec = mkf(eth);
+                    *(int*)(rec + 4) = (int)((nint)c + 24);
+                    *(int*)(rec + 8) = s;
+                    *(ushort*)(rec + 12) = protocol;
+                    memcpy(rec + 16, peer, 16u);
+                    mki(eth, rec);
+                    if (*(int*)((nint)c + 64) == 0)
+                    {
+                        *(int*)((nint)c + 64) = (int)owi(0, LinkBufferSize);
+                    }
+                    *(sbyte*)((nint)c + 61) = 1;
+                    int kk = (int)k, cc = (int)c;
+                    Thread reader = new Thread(() => CommSvr_Read((CCommSvr*)kk, (ConnArgs*)cc));
+                    reader.IsBackground = true;
+                    *(int*)((nint)c + 4) = GCHandle.ToIntPtr(GCHandle.Alloc(reader)).ToInt32();
+                    reader.Start();
+                    result = 1;
+                }
+                else
+                {
+                    closesocket((uint)s);
+                }
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// CCommSvr::Disconnect: marks the link closed, shuts its socket down, waits for its reader to
+    /// end and closes the socket. Returns 1 when the link has an Ethernet transport.
+    /// </summary>
+    public static unsafe byte lpv(CCommSvr* k, ConnArgs* c)
+    {
+        byte result = 0;
+        CEthCommSvr* eth = (CEthCommSvr*)*(int*)((nint)c + 68);
+        if (eth != null && *(int*)eth == CommSvrClassCEthCommSvr)
+        {
+            CWACPMutex* lockEth = (CWACPMutex*)((nint)eth + 96);
+            oms(lockEth, uint.MaxValue);
+            // Cleared first, so the reader neither takes an accepted socket nor reports a drop.
+            *(sbyte*)((nint)c + 61) = 0;
+            if (*(int*)((nint)eth + 52) != -1)
+            {
+                shutdown(*(int*)((nint)eth + 52), 2);
+            }
+            omt(lockEth);
+            int h = *(int*)((nint)c + 4);
+            if (h != 0)
+            {
+                GCHandle g = GCHandle.FromIntPtr((System.IntPtr)h);
+                Thread reader = (Thread)g.Target;
+                if (reader != Thread.CurrentThread)
+                {
+                    reader.Join();
+                }
+                g.Free();
+                *(int*)((nint)c + 4) = 0;
+            }
+            oms(lockEth, uint.MaxValue);
+            if (*(int*)((nint)eth + 52) != -1)
+            {
+                closesocket((uint)*(int*)((nint)eth + 52));
+                *(int*)((nint)eth + 52) = -1;
+            }
+            omt(lockEth);
+            result = 1;
+        }
+        return result;
+    }
+
+    // CCommSvr::Send: the frame goes out on the link's transport.
+    public static unsafe byte CommSvr_Send(CCommSvr* k, ConnArgs* c, byte* pBuf, uint Size)
+    {
+        byte result = 0;
+        CEthCommSvr* eth = (CEthCommSvr*)*(int*)((nint)c + 68);
+        if (eth != null && *(int*)eth == CommSvrClassCEthCommSvr)
+        {
+            result = mkn(eth, pBuf, Size);
+        }
+        return result;
+    }
+
+    // Reads exactly Size bytes from a stream socket; false when it closes or fails first.
+    static unsafe bool CommSvr_RecvAll(int s, byte* pBuf, uint Size)
+    {
+        uint got = 0;
+        while (got < Size)
+        {
+            int n = recv(s, pBuf + got, (int)(Size - got), 0);
+            if (n <= 0)
+            {
+                return false;
+            }
+            got += (uint)n;
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// CCommSvr reader, one thread a link: carries each frame that arrives to the interchange
+    /// (PutPacket). A TCP listener first accepts its peer. A UDP listener answers the address of
+    /// the last datagram. When the peer ends the link (not lpv), the app hears of it through its
+    /// rendezvous stub (nqm, connection type 0).
+    /// </summary>
+    static unsafe void CommSvr_Read(CCommSvr* k, ConnArgs* c)
+    {
+        CEthCommSvr* eth = (CEthCommSvr*)*(int*)((nint)c + 68);
+        CInterchange* pInterchange = (CInterchange*)*(int*)((nint)k + 4);
+        CWACPMutex* lockEth = (CWACPMutex*)((nint)eth + 96);
+        byte* buf = (byte*)*(int*)((nint)c + 64);
+        ushort protocol = *(ushort*)((nint)eth + 40);
+        byte* from = stackalloc byte[16];
+        if (protocol == 6 && *(sbyte*)c != 1)
+        {
+            int s = accept(*(int*)((nint)eth + 52), null, null);
+            oms(lockEth, uint.MaxValue);
+            if (s != -1 && *(sbyte*)((nint)c + 61) == 1)
+            {
+                // mki closes the listening socket: one peer a link.
+                byte* rec = stackalloc byte[32];
+                memset(rec, 0, 32u);
+                *(ushort*)rec = mkf(eth);
+                *(int*)(rec + 4) = (int)((nint)c + 24);
+                *(int*)(rec + 8) = s;
+                *(ushort*)(rec + 12) = protocol;
+                mki(eth, rec);
+            }
+            else if (s != -1)
+            {
+                closesocket((uint)s);
+            }
+            omt(lockEth);
+        }
+        while (*(sbyte*)((nint)c + 61) == 1)
+        {
+            int s = *(int*)((nint)eth + 52);
+            uint size;
+            if (protocol == 6)
+            {
+                if (!CommSvr_RecvAll(s, buf, 9u))
+                {
+                    break;
+                }
+                size = ReadInt32(buf + 3);
+                if (size < 11u || size > LinkBufferSize || !CommSvr_RecvAll(s, buf + 9, size - 9u))
+                {
+                    break;
+                }
+            }
+            else
+            {
+                int fromLength = 16;
+                int n = recvfrom(s, buf, (int)LinkBufferSize, 0, from, &fromLength);
+                if (n < 0)
+                {
+                    break;
+                }
+                size = (uint)n;
+                if (*(sbyte*)c != 1)
+                {
+                    oms(lockEth, uint.MaxValue);
+                    memcpy((void*)((nint)eth + 76), from, 16u);
+                    omt(lockEth);
+                }
+            }
+            PutPacket(pInterchange, (sbyte*)((nint)c + 24), buf, size);
+        }
+        if (*(sbyte*)((nint)c + 61) == 1)
+        {
+            CFmRouter* router = (CFmRouter*)*(int*)((nint)pInterchange + 56);
+            CWACPApp* app = router != null ? (CWACPApp*)*(int*)((nint)router + 24) : null;
+            if (app != null)
+            {
+                nqm((CRNDZStub*)((nint)app + 608), (sbyte*)((nint)c + 24), 0, null);
+            }
+        }
+    }
+
+    // ---------------------------------------------------------------- CInterchange
+
+    /// <summary>
+    /// CInterchange input: queues a frame that a link's reader received, after its ID (32 bytes),
+    /// and wakes the worker. Only a whole frame (its length field equal to Size) is taken; a frame
+    /// that does not fit is dropped. Returns 1 when queued.
+    /// </summary>
+    public static unsafe byte PutPacket(CInterchange* k, sbyte* pSourceID, byte* pFrame, uint Size)
+    {
+        byte result = 0;
+        if (pFrame != null && Size >= 11u && ReadInt32(pFrame + 3) == Size)
+        {
+            byte* id = stackalloc byte[32];
+            memset(id, 0, 32u);
+            uint length = strlen(pSourceID);
+            memcpy(id, pSourceID, length < 31u ? length : 31u);
+            uint8QManager* queue = (uint8QManager*)((nint)k + 28);
+            oms((CWACPMutex*)((nint)k + 52), uint.MaxValue);
+            if (owb(queue) >= 32u + Size)
+            {
+                ovz(queue, id, 32u);
+                ovz(queue, pFrame, Size);
+                result = 1;
+            }
+            omt((CWACPMutex*)((nint)k + 52));
+            if (result != 0)
+            {
+                omw((CWACPSemaphore*)*(int*)((nint)k + 262216));
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// CInterchange send: frames the class ID and the body with GeneratePacket and sends the frame
+    /// on the open link of pSourceID. Returns what the transport returns, 0 with no open link.
+    /// </summary>
+    public static unsafe byte SendPacket(CInterchange* k, sbyte* pSourceID, uint ClassID, byte* pBuf, uint Size)
+    {
+        byte result = 0;
+        ConnArgs* c = mwm((CLinkTable*)((nint)k + 64), pSourceID);
+        if (c != null && *(sbyte*)((nint)c + 61) == 1)
+        {
+            byte* payload = (byte*)owi(0, Size + 4u);
+            if (payload != null)
+            {
+                uint frameSize = 0;
+                WriteInt32(payload, ClassID);
+                if (pBuf != null && Size > 0u)
+                {
+                    memcpy(payload + 4, pBuf, Size);
+                }
+                byte* frame = GeneratePacket(&frameSize, *(short*)((nint)c + 18), 0, 0, payload, Size + 4u);
+                if (frame != null)
+                {
+                    result = CommSvr_Send((CCommSvr*)*(int*)((nint)k + 262212), c, frame, frameSize);
+                    owk(0, frame);
+                }
+                owk(0, payload);
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// CInterchange worker pass: takes every queued frame, checks its header (0x17 0x01 0x0C), its
+    /// length and its CRC, finds the link of its ID and hands the message to the router's app:
+    /// family 29 to the rendezvous callback olo, every other family to the host (olr). A frame that
+    /// fails a check or has no link is dropped.
+    /// </summary>
+    public static unsafe void muz(CInterchange* k)
+    {
+        uint8QManager* queue = (uint8QManager*)((nint)k + 28);
+        byte* id = stackalloc byte[32];
+        byte* header = stackalloc byte[9];
+        while (true)
+        {
+            byte* frame = null;
+            uint size = 0;
+            oms((CWACPMutex*)((nint)k + 52), uint.MaxValue);
+            if (owc(queue) < 41u)
+            {
+                omt((CWACPMutex*)((nint)k + 52));
+                break;
+            }
+            owa(queue, id, 32u);
+            owa(queue, header, 9u);
+            size = ReadInt32(header + 3);
+            frame = (byte*)owi(0, size);
+            if (frame != null)
+            {
+                memcpy(frame, header, 9u);
+                owa(queue, frame + 9, size - 9u);
+            }
+            else
+            {
+                owa(queue, size - 9u);
+            }
+            omt((CWACPMutex*)((nint)k + 52));
+            if (frame != null && size >= 15u && frame[0] == 23 && frame[1] == 1 && frame[2] == 12
+                && ReadInt16(frame + size - 2) == CalculateCRC(frame, size - 2u))
+            {
+                ConnArgs* c = mwm((CLinkTable*)((nint)k + 64), (sbyte*)id);
+                CFmRouter* router = (CFmRouter*)*(int*)((nint)k + 56);
+                if (c != null && router != null)
+                {
+                    uint classID = ReadInt32(frame + 9);
+                    void* app = (void*)*(int*)((nint)router + 24);
+                    if (GetFamily(classID) == 29)
+                    {
+                        olo((sbyte*)((nint)c + 24), classID, frame + 13, app);
+                    }
+                    else
+                    {
+                        olr((sbyte*)((nint)c + 24), classID, frame + 13, app);
+                    }
+                }
+            }
+            owk(0, frame);
+        }
+    }
+
+    /// <summary>
+    /// CInterchange::Stop: clears the run flag, wakes the worker and waits until it has left its
+    /// loop (it holds the mutex at +20 for as long as it runs).
+    /// </summary>
+    public static unsafe void mvb(CInterchange* k)
+    {
+        *(sbyte*)((nint)k + 24) = 0;
+        omw((CWACPSemaphore*)*(int*)((nint)k + 262216));
+        oms((CWACPMutex*)((nint)k + 20), uint.MaxValue);
+        omt((CWACPMutex*)((nint)k + 20));
+    }
+
+    /// <summary>
+    /// CInterchange::~CInterchange: stops a running worker, deletes the comm server (its
+    /// destructor closes the open links), releases the input queue, its lock, the semaphore and
+    /// the worker mutex, and empties the link table.
+    /// </summary>
+    public static unsafe void mul(CInterchange* k)
+    {
+        if (*(sbyte*)((nint)k + 24) != 0)
+        {
+            mvb(k);
+        }
+        if (*(int*)((nint)k + 262212) != 0)
+        {
+            mum((CCommSvr*)*(int*)((nint)k + 262212), 1u);
+            *(int*)((nint)k + 262212) = 0;
+        }
+        owk(0, (void*)*(int*)((nint)k + 28));
+        memset((void*)((nint)k + 28), 0, 24u);
+        omr((CWACPMutex*)((nint)k + 52));
+        if (*(int*)((nint)k + 262216) != 0)
+        {
+            omv((CWACPSemaphore*)*(int*)((nint)k + 262216));
+            delete((void*)*(int*)((nint)k + 262216));
+            *(int*)((nint)k + 262216) = 0;
+        }
+        omr((CWACPMutex*)((nint)k + 20));
+        mwi((CLinkTable*)((nint)k + 64));
+    }
+
+    // CInterchange::AddConnections: puts each link in the interchange's table and opens it;
+    // 1 when every one opened.
+    public static unsafe byte mvh(CInterchange* k, ConnArgs** pConnList, byte NumConnections)
+    {
+        byte result = 1;
+        for (byte b = 0; b < NumConnections; b++)
+        {
+            if (mwj((CLinkTable*)((nint)k + 64), pConnList[b]) == 0
+                || lpt((CCommSvr*)*(int*)((nint)k + 262212), pConnList[b]) == 0)
+            {
+                result = 0;
+            }
+        }
+        return result;
+    }
+
+    // ---------------------------------------------------------------- CLinkTable
+
+    /// <summary>
+    /// CLinkTable::Add: the link takes the slot of an entry with the same ID (+24), else the first
+    /// free slot. Returns 0 for a null link or a full table.
+    /// </summary>
+    public static unsafe byte mwj(CLinkTable* k, ConnArgs* pConnArgs)
+    {
+        if (pConnArgs == null)
+        {
+            return 0;
+        }
+        int index = mwl(k, (sbyte*)((nint)pConnArgs + 24));
+        if (index != -1)
+        {
+            *(int*)((nint)k + 4 + index * 4) = (int)pConnArgs;
+            return 1;
+        }
+        if (*(ushort*)k < 65535)
+        {
+            for (int i = 0; i < 65535; i++)
+            {
+                if (*(int*)((nint)k + 4 + i * 4) == 0)
+                {
+                    *(int*)((nint)k + 4 + i * 4) = (int)pConnArgs;
+                    *(ushort*)k = (ushort)(*(ushort*)k + 1);
+                    return 1;
+                }
+            }
+        }
+        return 0;
+    }
+
+    // ---------------------------------------------------------------- CConObjSvr (002's class)
+
+    // CConObjSvr::SetConnectionStatus: a link that comes up starts its keep-alive timer, one that
+    // goes down stops it.
+    public static unsafe byte lqv(CConObjSvr* k, sbyte* pSourceID, byte bStatus)
+    {
+        if (bStatus != 0)
+        {
+            return Module1.ConObjSvr_StartTimer(k, pSourceID);
+        }
+        return Module1.ConObjSvr_ResetTimer(k, pSourceID);
+    }
+
+    // CConObjSvr::Connect: opens a batch of links through the interchange its message server
+    // sends through (CMsgSvr +32, link +52): muy option 0.
+    public static unsafe byte lqt(CConObjSvr* k, ConnArgs** pConnArgs, byte NumConnections)
+    {
+        byte result = 0;
+        CInterchange* pInterchange = (CInterchange*)*(int*)((nint)k + 32 + 52);
+        if (pInterchange != null)
+        {
+            result = muy(pInterchange, 0, pConnArgs, NumConnections);
+        }
+        return result;
+    }
+
+    // ---------------------------------------------------------------- CMsgSvr
+
+    // CMsgSvr::SetMsg: keeps a copy of the message body (+32, size +36); no body frees it.
+    public static unsafe void naa(CMsgSvr* k, byte* pBuffer, uint Size)
+    {
+        if (pBuffer != null && Size > 0u)
+        {
+            *(int*)((nint)k + 32) = (int)owl(0, (void*)*(int*)((nint)k + 32), Size);
+            if (*(int*)((nint)k + 32) != 0)
+            {
+                memcpy((void*)*(int*)((nint)k + 32), pBuffer, Size);
+                *(int*)((nint)k + 36) = (int)Size;
+            }
+        }
+        else
+        {
+            owk(0, (void*)*(int*)((nint)k + 32));
+            *(int*)((nint)k + 32) = 0;
+            *(int*)((nint)k + 36) = 0;
+        }
+    }
+
+    // CMsgSvr::Send: the body it holds goes to pSourceID as ClassID through its link (+52).
+    public static unsafe byte MsgSvr_Send(CMsgSvr* k, sbyte* pSourceID, uint ClassID)
+    {
+        byte result = 0;
+        CInterchange* pInterchange = (CInterchange*)*(int*)((nint)k + 52);
+        if (pInterchange != null)
+        {
+            uint size = 0;
+            byte* body = nab(k, &size);
+            result = SendPacket(pInterchange, pSourceID, ClassID, body, body != null ? size : 0u);
+        }
+        return result;
+    }
+
+    // ---------------------------------------------------------------- CFmRouter and object servers
+
+    /// <summary>
+    /// CFmRouter::SendMessage: the object server registered (mqz) for the family builds and sends
+    /// the message; a family whose slot is empty goes to the observer (slot 3). The server's
+    /// ProcessMessage is chosen by its class tag at +0, the family it serves; any other tag is an
+    /// observer, whose CMsgSvr at +8 sends the message as it is. Returns 0 with no server.
+    /// </summary>
+    public static unsafe byte mrb(CFmRouter* k, sbyte* pSourceID, ushort Family, byte Genus, byte Species, byte* pBuf, uint BufSize, byte bEncryptionOn)
+    {
+        byte result = 0;
+        int index = Family == 29 ? 0 : Family == 28 ? 1 : Family == 30 ? 2 : 3;
+        void* server = (void*)((int*)k)[index];
+        if (server == null)
+        {
+            server = (void*)((int*)k)[3];
+        }
+        if (server != null)
+        {
+            switch (*(int*)server)
+            {
+                case 29:
+                    result = mqt((CFmRNDZObjSvr*)server, pSourceID, Family, Genus, Species, pBuf, BufSize, bEncryptionOn);
+                    break;
+                case 28:
+                    result = ojz((CTrapObjSvr*)server, pSourceID, Family, Genus, Species, pBuf, BufSize, bEncryptionOn);
+                    break;
+                case 30:
+                    result = Module1.ConObjSvr_ProcessMessage((CConObjSvr*)server, pSourceID, Family, Genus, Species, pBuf, BufSize, bEncryptionOn);
+                    break;
+                default:
+                    naa((CMsgSvr*)((nint)server + 8), pBuf, BufSize);
+                    result = MsgSvr_Send((CMsgSvr*)((nint)server + 8), pSourceID, MakeClassID(Family, Genus, Species));
+                    break;
+            }
+        }
+        return result;
+    }
+
+    // CFmRNDZObjSvr send: the family-29 message goes out through the server's CMsgSvr.
+    public static unsafe byte mqs(CFmRNDZObjSvr* k, sbyte* pSourceID, CMsgSvr* pMsgSvr, byte Genus, byte Species, byte* pBuffer, uint Size)
+    {
+        naa(pMsgSvr, pBuffer, Size);
+        return MsgSvr_Send(pMsgSvr, pSourceID, MakeClassID(29, Genus, Species));
+    }
+
+    // CTrapObjSvr send: the family-28 message that SetMsg left in the CMsgSvr goes out.
+    public static unsafe byte ojw(CTrapObjSvr* k, sbyte* pSourceID, CMsgSvr* pMsgSvr, byte Genus, byte Species)
+    {
+        return MsgSvr_Send(pMsgSvr, pSourceID, MakeClassID(28, Genus, Species));
+    }
+
+    /// <summary>
+    /// CTrapObjSvr::SendError: the error record, serialized by CErrSvr::SerializeToBytes (mjv, with
+    /// its CRC), goes out as family 28, genus ErrorType, species Kind, through the link of the
+    /// server's CMsgSvr (+120).
+    /// </summary>
+    public static unsafe byte ojv(CTrapObjSvr* k, sbyte* pSourceID, CErrSvr* pErrSvr, byte Kind, byte ErrorType)
+    {
+        byte result = 0;
+        CInterchange* pInterchange = (CInterchange*)*(int*)((nint)k + 120 + 52);
+        uint size = mjs(pErrSvr);
+        byte* buf = (byte*)owi(0, size);
+        if (pInterchange != null && buf != null)
+        {
+            byte* queueBytes = stackalloc byte[24];
+            ovw((uint8QManager*)queueBytes, buf, size, 0);
+            if (mjv(pErrSvr, (uint8QManager*)queueBytes) != 0)
+            {
+                result = SendPacket(pInterchange, pSourceID, MakeClassID(28, ErrorType, Kind), buf, size);
+            }
+        }
+        owk(0, buf);
+        return result;
+    }
+
+    // ---------------------------------------------------------------- CRNDZDStd and CRNDZStub
+
+    // CRNDZDStd::~CRNDZDStd: the record is reset (header and GUID cleared).
+    public static unsafe void npr(CRNDZDStd* k)
+    {
+        nps(k, 1);
+    }
+
+    /// <summary>
+    /// CRNDZStub, family 29 genus 1 (command): keeps the peer's rendezvous GUID (16 bytes at
+    /// pBuffer) in the CRNDZDStd of its link (ConnArgs+76, made on first use). Returns 1 when kept.
+    /// </summary>
+    public static unsafe byte nqj(CRNDZStub* k, sbyte* pSourceID, byte Species, byte* pBuffer)
+    {
+        CWACPApp* app = (CWACPApp*)*(int*)k;
+        if (app == null || pBuffer == null)
+        {
+            return 0;
+        }
+        ConnArgs* c = mwm((CLinkTable*)*(int*)((nint)app + 16), pSourceID);
+        if (c == null)
+        {
+            return 0;
+        }
+        if (*(int*)((nint)c + 76) == 0)
+        {
+            *(int*)((nint)c + 76) = (int)owj(0, 1u, 48u);
+        }
+        if (*(int*)((nint)c + 76) == 0)
+        {
+            return 0;
+        }
+        npt((CRNDZDStd*)*(int*)((nint)c + 76), pBuffer, 16);
+        return 1;
+    }
+
+    // CRNDZStub, genus 11 (request): keeps the peer's GUID, answers with ours (genus 15) and marks
+    // the link up.
+    public static unsafe byte nqk(CRNDZStub* k, sbyte* pSourceID, byte Species, byte* pBuffer)
+    {
+        byte result = nqj(k, pSourceID, Species, pBuffer);
+        if (result != 0)
+        {
+            ushort size = 0;
+            byte* guid = npu((CRNDZDStd*)((nint)k + 4), &size);
+            oly((CWACPApp*)*(int*)k, pSourceID, 29, 15, Species, guid, size, 0);
+            ols((CWACPApp*)*(int*)k, pSourceID, 1);
+        }
+        return result;
+    }
+
+    // CRNDZStub, genus 15 (response): keeps the peer's GUID and marks the link up.
+    public static unsafe byte nql(CRNDZStub* k, sbyte* pSourceID, byte Species, byte* pBuffer)
+    {
+        byte result = nqj(k, pSourceID, Species, pBuffer);
+        if (result != 0)
+        {
+            ols((CWACPApp*)*(int*)k, pSourceID, 1);
+        }
+        return result;
+    }
+
+    // ---------------------------------------------------------------- CWACPApp
+
+    // CWACPApp notification callback: hands the notice to the host's routine; 1 with no host.
+    public static unsafe uint olr(sbyte* pSourceID, uint ClassID, byte* pBuf, void* pWACPApp)
+    {
+        uint result = 1;
+        HostNotice host = olrHost;
+        if (host != null)
+        {
+            result = host(pSourceID, ClassID, pBuf, pWACPApp);
+        }
+        return result;
+    }
+
+    // CWACPApp::Connect: opens again the known link of pSourceID (interchange control 1, through
+    // the link of the connection server's CMsgSvr). 0 when unknown or already open.
+    public static unsafe byte olu(CWACPApp* k, sbyte* pSourceID)
+    {
+        byte result = 0;
+        ConnArgs* c = mwm((CLinkTable*)*(int*)((nint)k + 16), pSourceID);
+        CInterchange* pInterchange = (CInterchange*)*(int*)((nint)k + 212 + 32 + 52);
+        if (c != null && *(sbyte*)((nint)c + 61) != 1 && pInterchange != null)
+        {
+            result = muy(pInterchange, 1, pSourceID, 0);
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// CWACPApp::SendError: the trap server's CErrEStd (+8) takes the error class and code; its
+    /// record (DtData buffer) followed by the data goes to the trap server (ojx) as the message
+    /// for MsgClassID, ErrorSpecies as its error type.
+    /// </summary>
+    public static unsafe byte olz(CWACPApp* k, sbyte* pSourceID, uint MsgClassID, uint ErrClassID, byte ErrorSpecies, ushort ErrorCode, byte* pData, ushort DataSize)
+    {
+        byte result = 0;
+        CTrapObjSvr* trap = (CTrapObjSvr*)*(int*)((nint)k + 484 + 20);
+        if (trap != null && pSourceID != null)
+        {
+            CErrEStd* record = (CErrEStd*)((nint)trap + 8);
+            mha(record, 1);
+            mhb(record, ErrClassID);
+            mhd(record, ErrorCode);
+            uint size = oug((DtData*)record);
+            uint dataSize = pData != null ? DataSize : 0u;
+            byte* buf = (byte*)owi(0, size + dataSize);
+            if (buf != null)
+            {
+                ouc((DtData*)record, buf);
+                if (dataSize > 0u)
+                {
+                    memcpy(buf + size, pData, dataSize);
+                }
+                result = ojx(trap, pSourceID, MsgClassID, ErrorSpecies, buf, size + dataSize);
+                owk(0, buf);
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// CWACPApp::~CWACPApp: wakes its waiters (olt), ends the rendezvous stub and the router,
+    /// closes the connection server's mutex and closes and deletes its two events.
+    /// </summary>
+    public static unsafe void oln(CWACPApp* k)
+    {
+        olt(k);
+        nqg((CRNDZStub*)((nint)k + 608));
+        mqx((CFmRouter*)((nint)k + 484));
+        omr((CWACPMutex*)((nint)k + 212 + 116));
+        for (int offset = 4; offset <= 8; offset += 4)
+        {
+            CWACPEvent* ev = (CWACPEvent*)*(int*)((nint)k + offset);
+            if (ev != null)
+            {
+                oml(ev);
+                delete(ev);
+                *(int*)((nint)k + offset) = 0;
+            }
+        }
+    }
+
+    // ---------------------------------------------------------------- CFamilyStub, CTraceSvr
+
+    // CFamilyStub::~CFamilyStub: shuts down the app it stands on and lets go of it.
+    public static unsafe void mks(CFamilyStub* k)
+    {
+        mzr((CMOMPBaseClass*)k);
+        *(int*)((nint)k + 4) = 0;
+    }
+
+    // CTraceSvr::Close: closes the trace file (+0) if one is open and turns file output off.
+    public static unsafe void ojl(CTraceSvr* k)
+    {
+        if (*(int*)k != 0)
+        {
+            Module1.fclose((_iobuf*)*(int*)k);
+            *(int*)k = 0;
+        }
+        *(sbyte*)((nint)k + 8) &= -2;
+    }
+}
+
+/// <summary>
+/// 002's names of the same functions (names.md verdict b), and the 002-only ones: the link table's
+/// SetAt and Remove, the connection server's send, CVirtualStack's Listen/Connect/Disconnect/
+/// GetKeepAlive, the USB arrival path and the thread start. They run on 003's layouts.
+/// </summary>
+internal unsafe partial class Module1
+{
+    internal static byte aoc(CCommSvr* t, ConnArgs* pLinkStruct) => Module.lpv(t, pLinkStruct);
+    internal static byte aqh(CConObjSvr* t, sbyte* pSourceID, byte bStatus) => Module.lqv(t, pSourceID, bStatus);
+    internal static byte azi(CFmRNDZObjSvr* t, sbyte* pSourceID, CMsgSvr* pMsgSvr, byte Genus, byte Species, byte* pBuffer, uint Size) => Module.mqs(t, pSourceID, pMsgSvr, Genus, Species, pBuffer, Size);
+    internal static void bac(CInterchange* t) => Module.muz(t);
+    internal static void bad(CInterchange* t) => Module.mvb(t);
+    internal static void bbx(CMsgSvr* t, byte* pBuffer, uint Size) => Module.naa(t, pBuffer, Size);
+    internal static void bcl(CRNDZDStd* t) => Module.npr(t);
+    internal static byte bdf(CRNDZStub* t, sbyte* pSourceID, byte Species, byte* pBuffer) => Module.nqj(t, pSourceID, Species, pBuffer);
+    internal static byte bdg(CRNDZStub* t, sbyte* pSourceID, byte Species, byte* pBuffer) => Module.nqk(t, pSourceID, Species, pBuffer);
+    internal static byte bdh(CRNDZStub* t, sbyte* pSourceID, byte Species, byte* pBuffer) => Module.nql(t, pSourceID, Species, pBuffer);
+    internal static byte bet(CTrapObjSvr* t, sbyte* pSourceID, CErrSvr* pErrSvr, byte Kind, byte ErrorType) => Module.ojv(t, pSourceID, pErrSvr, Kind, ErrorType);
+    internal static byte beu(CTrapObjSvr* t, sbyte* pSourceID, CMsgSvr* pMsgSvr, byte Genus, byte Species) => Module.ojw(t, pSourceID, pMsgSvr, Genus, Species);
+    internal static uint bhr(sbyte* pSourceID, uint ClassID, byte* pBuf, void* pLORSAVIAApp) => Module.olr(pSourceID, ClassID, pBuf, pLORSAVIAApp);
+    internal static byte bht(CWACPApp* t, sbyte* pSourceID) => Module.olu(t, pSourceID);
+    internal static byte bhy(CWACPApp* t, sbyte* pSourceID, uint MsgClassID, uint ErrClassID, byte ErrorSpecies, ushort ErrorCode, byte* pData, ushort DataSize) => Module.olz(t, pSourceID, MsgClassID, ErrClassID, ErrorSpecies, ErrorCode, pData, DataSize);
+
+    // CConObjSvr private send: the family-30 message (genus 8 options, 1 disconnect, or what
+    // ProcessMessage passes) goes out through the server's CMsgSvr.
+    internal static byte aqj(CConObjSvr* t, sbyte* pSourceID, CMsgSvr* pMsgSvr, byte Genus, byte Species, byte* pBuffer, uint Size)
+    {
+        Module.naa(pMsgSvr, pBuffer, Size);
+        return Module.MsgSvr_Send(pMsgSvr, pSourceID, MakeClassID((ushort)30, Genus, Species));
+    }
+
+    // CLinkTable::SetAt: the connection object of the link pSourceID (ConnArgs+72) becomes
+    // pConnObj, the old one is freed; null removes it. 0 when the link is unknown.
+    internal static byte bba(CLinkTable* t, sbyte* pSourceID, ConnObj* pConnObj)
+    {
+        byte result = 0;
+        ConnArgs* pArgs = Module.mwm(t, pSourceID);
+        if (pArgs != null)
+        {
+            if (*(int*)((byte*)pArgs + 72) != (int)pConnObj)
+            {
+                sys_free((tagMemoryPool)0, (void*)*(int*)((byte*)pArgs + 72));
+            }
+            *(int*)((byte*)pArgs + 72) = (int)pConnObj;
+            result = 1;
+        }
+        return result;
+    }
+
+    // CLinkTable::Remove: empties the slot of pSourceID; 0 when it is not there.
+    internal static byte bau(CLinkTable* t, sbyte* pSourceID)
+    {
+        byte result = 0;
+        int index = Module.mwl(t, pSourceID);
+        if (index != -1)
+        {
+            *(int*)((byte*)t + 4 + index * 4) = 0;
+            *(ushort*)t = (ushort)(*(ushort*)t - 1);
+            result = 1;
+        }
+        return result;
+    }
+
+    // CWACPThread start: runs the stack's worker (muo) on pParam in a new thread; its handle (a
+    // GCHandle of the thread) is kept at +0 and returned.
+    internal static int bbf(CWACPThread* t, void* pParam)
+    {
+        int param = (int)pParam;
+        Thread worker = new Thread(() => Module.muo((void*)param));
+        worker.IsBackground = true;
+        int handle = GCHandle.ToIntPtr(GCHandle.Alloc(worker)).ToInt32();
+        *(int*)t = handle;
+        worker.Start();
+        return handle;
+    }
+
+    /// <summary>
+    /// CVirtualStack Listen/Connect. The connection string is "TCP:host:port" or "UDP:host:port"
+    /// (host a dotted IPv4 address or a name); it also becomes the link's source ID (at most 31
+    /// characters), which is the device handle returned. The link (an 84-byte ConnArgs) gets an
+    /// Ethernet comm server and is added through the app (mzj -> olv -> lqt -> muy -> mvh -> lpt);
+    /// a connecting side then sends its rendezvous request (29/11/0 with the app's GUID). The call
+    /// waits up to Timeout ms (0xFFFFFFFF: no limit) for the rendezvous to bring the link up
+    /// (status +60, signalled by the app's event at +4); otherwise the link is taken down again
+    /// and the result is null.
+    /// </summary>
+    static void* VirtualStack_Open(CVirtualStack* t, uint Timeout, STACK_TYPE ConnType, sbyte* ConnectionString, byte bConnect)
+    {
+        CWACPApp* app = (CWACPApp*)*(int*)((byte*)t + 4);
+        if (ConnectionString == null || app == null)
+        {
+            return null;
+        }
+        string[] fields = new string(ConnectionString).Split(':');
+        ushort protocol = 0, port = 0;
+        if (fields.Length == 3)
+        {
+            string kind = fields[0].ToUpperInvariant();
+            protocol = kind == "TCP" ? (ushort)6 : kind == "UDP" ? (ushort)17 : (ushort)0;
+        }
+        if (protocol == 0 || !ushort.TryParse(fields[2], out port))
+        {
+            return null;
+        }
+        System.Net.IPAddress address;
+        if (!System.Net.IPAddress.TryParse(fields[1], out address))
+        {
+            address = null;
+            try
+            {
+                foreach (System.Net.IPAddress a in System.Net.Dns.GetHostAddresses(fields[1]))
+                {
+                    if (a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+                    {
+                        address = a;
+                        break;
+                    }
+                }
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
+                address = null;
+            }
+        }
+        if (address == null || address.AddressFamily != System.Net.Sockets.AddressFamily.InterNetwork)
+        {
+            return null;
+        }
+        ConnArgs* c = (ConnArgs*)sys_calloc((tagMemoryPool)0, 84u, 1u);
+        CEthCommSvr* eth = (CEthCommSvr*)sys_calloc((tagMemoryPool)0, 100u, 1u);
+        if (c == null || eth == null)
+        {
+            sys_free((tagMemoryPool)0, c);
+            sys_free((tagMemoryPool)0, eth);
+            return null;
+        }
+        sbyte* id = (sbyte*)((byte*)c + 24);
+        uint length = Module.strlen(ConnectionString);
+        Module.memcpy(id, ConnectionString, length < 31u ? length : 31u);
+        *(sbyte*)c = (sbyte)bConnect;
+        *(int*)((byte*)c + 12) = (int)ConnType;
+        *(ushort*)((byte*)c + 18) = port;
+        *(int*)((byte*)c + 68) = (int)eth;
+        *(int*)eth = Module.CommSvrClassCEthCommSvr;
+        Module.mke(eth, id);
+        Module.mkl(eth, protocol);
+        if (bConnect != 0)
+        {
+            Module.mkg(eth, port);
+        }
+        else
+        {
+            Module.mkh(eth, port);
+        }
+        *(int*)((byte*)eth + 52) = -1;
+        *(int*)((byte*)eth + 56) = (int)ConnType;
+        Module.omq((CWACPMutex*)((byte*)eth + 96));
+        byte* sockAddr = (byte*)eth + 76;
+        byte[] ip = address.GetAddressBytes();
+        sockAddr[0] = 2;
+        Module.WriteInt16(sockAddr + 2, port);
+        for (int i = 0; i < 4; i++)
+        {
+            sockAddr[4 + i] = ip[i];
+        }
+
+        CWACPMutex* stackMutex = (CWACPMutex*)*(int*)((byte*)t + 24);
+        bio(stackMutex, uint.MaxValue);
+        if (Module.mzj((CMOMPBaseClass*)t, &c, 1) != 0 && bConnect != 0)
+        {
+            ushort guidSize = 0;
+            byte* guid = Module.npu((CRNDZDStd*)((byte*)app + 612), &guidSize);
+            Module.mzm((CMOMPBaseClass*)t, id, 29, 11, 0, guid, guidSize, 0);
+        }
+        bip(stackMutex);
+
+        int start = System.Environment.TickCount;
+        CWACPEvent* statusEvent = (CWACPEvent*)*(int*)((byte*)app + 4);
+        while (*(sbyte*)((byte*)c + 60) == 0 && *(sbyte*)((byte*)c + 61) == 1 && statusEvent != null && *(sbyte*)app == 0)
+        {
+            uint left = Timeout;
+            if (Timeout != uint.MaxValue)
+            {
+                uint elapsed = (uint)(System.Environment.TickCount - start);
+                if (elapsed >= Timeout)
+                {
+                    break;
+                }
+                left = Timeout - elapsed;
+            }
+            Module.omp(statusEvent, left);
+        }
+        if (*(sbyte*)((byte*)c + 60) != 0)
+        {
+            return id;
+        }
+        if (Module.mwm((CLinkTable*)*(int*)((byte*)app + 16), id) == c)
+        {
+            bgu(t, id);
+        }
+        else
+        {
+            Module.omr((CWACPMutex*)((byte*)eth + 96));
+            sys_free((tagMemoryPool)0, eth);
+            sys_free((tagMemoryPool)0, c);
+        }
+        return null;
+    }
+
+    // CVirtualStack::Listen: see VirtualStack_Open.
+    internal static void* bgp(CVirtualStack* t, uint Timeout, STACK_TYPE ConnType, sbyte* ConnectionString)
+    {
+        return VirtualStack_Open(t, Timeout, ConnType, ConnectionString, 0);
+    }
+
+    // CVirtualStack::Connect: see VirtualStack_Open.
+    internal static void* bgq(CVirtualStack* t, uint Timeout, STACK_TYPE ConnType, sbyte* ConnectionString)
+    {
+        return VirtualStack_Open(t, Timeout, ConnType, ConnectionString, 1);
+    }
+
+    /// <summary>
+    /// CVirtualStack::Disconnect: the app tells the peer and drops the connection object (mzl ->
+    /// olx -> ConObjSvr_Disconnect), the interchange closes the link (muy 2 -> mvi -> lpv), then the
+    /// link leaves the app's and the interchange's tables and is freed with its comm server.
+    /// Returns what the interchange returns, 0 for an unknown device.
+    /// </summary>
+    internal static int bgu(CVirtualStack* t, void* hDevice)
+    {
+        int result = 0;
+        sbyte* id = (sbyte*)hDevice;
+        CWACPApp* app = (CWACPApp*)*(int*)((byte*)t + 4);
+        CInterchange* pInterchange = (CInterchange*)*(int*)((byte*)t + 12);
+        CWACPMutex* stackMutex = (CWACPMutex*)*(int*)((byte*)t + 24);
+        bio(stackMutex, uint.MaxValue);
+        ConnArgs* c = app != null ? Module.mwm((CLinkTable*)*(int*)((byte*)app + 16), id) : null;
+        if (c != null)
+        {
+            Module.mzl((CMOMPBaseClass*)t, id);
+            if (pInterchange != null)
+            {
+                result = Module.muy(pInterchange, 2, id, 0);
+                bau((CLinkTable*)((byte*)pInterchange + 64), id);
+            }
+            bau((CLinkTable*)*(int*)((byte*)app + 16), id);
+            CEthCommSvr* eth = (CEthCommSvr*)*(int*)((byte*)c + 68);
+            if (eth != null)
+            {
+                Module.omr((CWACPMutex*)((byte*)eth + 96));
+                sys_free((tagMemoryPool)0, eth);
+            }
+            sys_free((tagMemoryPool)0, (void*)*(int*)((byte*)c + 64));
+            sys_free((tagMemoryPool)0, (void*)*(int*)((byte*)c + 76));
+            sys_free((tagMemoryPool)0, c);
+        }
+        bip(stackMutex);
+        return result;
+    }
+
+    // CVirtualStack::GetKeepAlive, the mirror of bgt: option 1 (no timer) reads as 0, any other
+    // option as 1.
+    internal static byte bgs(CVirtualStack* t, sbyte* pSourceID, byte* pFlag)
+    {
+        int options = 0, interval = 0, timeout = 0;
+        byte result = Module.mzq((CMOMPBaseClass*)t, pSourceID, &options, &interval, &timeout);
+        if (result != 0 && pFlag != null)
+        {
+            *pFlag = (byte)(options == 1 ? 0 : 1);
+        }
+        return result;
+    }
+
+    // CVirtualStack::GetKeepAliveExt: the options as the state, with the interval and timeout.
+    internal static byte bgs(CVirtualStack* t, sbyte* pSourceID, byte* pState, int* pInterval, int* pTimeout)
+    {
+        int options = 0;
+        byte result = Module.mzq((CMOMPBaseClass*)t, pSourceID, &options, pInterval, pTimeout);
+        if (result != 0 && pState != null)
+        {
+            *pState = (byte)options;
+        }
+        return result;
+    }
+
+    // CBaseCommSvr::SetName: the device name (+16, 32 bytes, cut at 32).
+    internal static byte ann(CBaseCommSvr* t, sbyte* pDevName)
+    {
+        byte result = 0;
+        if (pDevName != null)
+        {
+            Module.memset((byte*)t + 16, 0, 32u);
+            uint length = Module.strlen(pDevName);
+            Module.memcpy((byte*)t + 16, pDevName, length > 32u ? 32u : length);
+            result = 1;
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// CBaseCommSvr open on arrival (the USB server that bft serves): makes, once, the input that
+    /// bfr reads: the mutex (+116), the semaphore (+100) and the byte queue (+120). Returns 1 when
+    /// made, 0 when the device was already open.
+    /// </summary>
+    internal static byte ant(CBaseCommSvr* t)
+    {
+        byte result = 0;
+        if (*(int*)((byte*)t + 120) == 0)
+        {
+            CWACPMutex* mutex = (CWACPMutex*)sys_calloc((tagMemoryPool)0, 1u, 8u);
+            CWACPSemaphore* semaphore = (CWACPSemaphore*)sys_calloc((tagMemoryPool)0, 1u, 8u);
+            uint8QManager* queue = (uint8QManager*)sys_calloc((tagMemoryPool)0, 1u, 24u);
+            byte* data = (byte*)sys_malloc((tagMemoryPool)0, 65536u);
+            if (mutex != null && semaphore != null && queue != null && data != null)
+            {
+                *(int*)((byte*)t + 116) = (int)bim(mutex);
+                *(int*)((byte*)t + 100) = (int)biq(semaphore);
+                *(int*)((byte*)t + 120) = (int)Module.ovw(queue, data, 65536u, 0);
+                result = 1;
+            }
+            else
+            {
+                sys_free((tagMemoryPool)0, mutex);
+                sys_free((tagMemoryPool)0, semaphore);
+                sys_free((tagMemoryPool)0, queue);
+                sys_free((tagMemoryPool)0, data);
+            }
+        }
+        return result;
+    }
+
+    // CUSBCommSvr arrival: the descriptor starts with the device's name, which goes to bft.
+    internal static uint bfu(DEVICE_DESC* pDeviceDesc, void* pUserArrivalData)
+    {
+        return bft((sbyte*)pDeviceDesc, pUserArrivalData);
+    }
+}

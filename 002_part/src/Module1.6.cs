@@ -286,9 +286,9 @@ internal partial class Module1 {
 	}
 	
 	/// <summary>
-	/// UTF-16 XML variant. The buffer is the XML size plus 4 bytes per nesting/element unit counted
-	/// by bmf, plus 4. For example, bmf = 3 gives 3*4 + 4 = 16 extra bytes. On failure the out
-	/// parameters are left untouched.
+	/// UTF-16 XML variant. The buffer is the XML length at two bytes a character plus 4 bytes per
+	/// nesting/element unit counted by bmf, plus 4. For example, bmf = 3 gives 3*4 + 4 = 16 extra
+	/// bytes. On failure the out parameters are left untouched.
 	/// </summary>
 	internal unsafe static byte bme(CDMOIBObject* pObject, ushort** pBuffer, uint* pSize){
 		ushort* buffer;
@@ -297,7 +297,7 @@ internal partial class Module1 {
 		if (pObject != null && pBuffer != null && pSize != null) {
 			// The extra is truncated to ushort, so a bmf above 16382 wraps.
 			ushort extra = (ushort)(bmf(pObject) * 4U + 4U);
-			size = avt(pObject, XMLEncoding_e.UTF16, (ushort)65535) + extra;
+			size = avt(pObject, XMLEncoding_e.UTF16, (ushort)65535) * 2U + extra;
 			buffer = (ushort*)sys_realloc(default(tagMemoryPool), null, size);
 			if (buffer != null) {
 				if (avu(pObject, buffer, (ushort)65535) > 0U) {

@@ -615,11 +615,14 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Positions the cursor on MemberID and returns that member's element count (oxz: 1 for a
-    /// scalar, the length for an array or string, the count for a vector), 0 when absent.
+    /// scalar, the length for an array or string, the count for a vector), 0 when absent. The base
+    /// chain is walked as in auh.
     /// </summary>
     // CDMOIBObject::SeekMember + GetNumElements
     internal static ushort auf(CDMOIBObject* t, ushort MemberID)
     {
+        while (*(int*)((byte*)t + 52) != 0 && MemberID < *(ushort*)((byte*)t + 56))
+            t = (CDMOIBObject*)*(int*)((byte*)t + 52);
         Module.ozn(t, MemberID);
         int cursor = *(int*)((byte*)t + 4);
         return cursor != *(int*)((byte*)t + 8) ? Module.oxz((CDMOIBData_u*)cursor) : (ushort)0;

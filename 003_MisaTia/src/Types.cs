@@ -17,8 +17,9 @@ using System.Runtime.InteropServices;
 public enum SearchMode_e : int { Mode0 = 0, FirstPrimaryThenAlternate = 1, Mode2 = 2 }
 
 /// <summary>002 Module1.4.cs:127 compares with XMLEncodingTagged/XMLEncodingUntagged; 003 MisaTia/Program.cs:1108-1110
-/// uses 1 (tagged) and 2 (untagged, same callee pattern). UTF8/UTF16 (002 Module1.6.cs:300,324) values unknown.</summary>
-public enum XMLEncoding_e : int { XMLEncodingTagged = 1, XMLEncodingUntagged = 2, UTF8 = 3, UTF16 = 4 }
+/// uses 1 (tagged) and 2 (untagged, same callee pattern). UTF8/UTF16 (002 Module1.6.cs:300,324) size the untagged
+/// XML that bme then writes, so both are 2.</summary>
+public enum XMLEncoding_e : int { XMLEncodingTagged = 1, XMLEncodingUntagged = 2, UTF8 = 2, UTF16 = 2 }
 
 /// <summary>Stack kind; read as int from CBaseCommSvr+56 (002 Module1.2.cs:33) and ConnArgs+12 (002 module1.5.cs:492);
 /// only (STACK_TYPE)0 / default appear. STACKTYPE is the same enum under its typedef name.</summary>

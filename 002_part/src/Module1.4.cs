@@ -352,7 +352,7 @@ internal unsafe partial class Module1 {
   /// <summary>
   /// Returns null for a null ID or when bav finds no match (-1).
   /// </summary>
-  internal static ConnArgs* baw(CLinkTable* t, sbyte* pSourceID) { int ArchiveID; ConnArgs* pLink = null; if (pSourceID != null) { ArchiveID = bav(t, pSourceID); if (ArchiveID != -1) { pLink = (ConnArgs*)((int*)((byte*)t + 8))[ArchiveID]; } } return pLink; }
+  internal static ConnArgs* baw(CLinkTable* t, sbyte* pSourceID) { int ArchiveID; ConnArgs* pLink = null; if (pSourceID != null) { ArchiveID = bav(t, pSourceID); if (ArchiveID != -1) { pLink = (ConnArgs*)((int*)((byte*)t + 4))[ArchiveID]; } } return pLink; }
 
   /// <summary>
   /// Returns a heap copy of an 84-byte ConnArgs record, or null when the source is null or the
@@ -407,15 +407,15 @@ internal unsafe partial class Module1 {
   /// </summary>
   internal static byte bbm(CMOMPBaseClass* t, sbyte* pSourceID, uint ClassID, ushort ErrorCode) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bhy((CWACPApp*)pInterchange, pSourceID, ClassID, ClassID, 2, ErrorCode, null, 0); } return Result; }
 
-  internal static byte bbn(CMOMPBaseClass* t, sbyte* pSourceID, CONNCFGtypSPECIES Options, byte bSyncFlag, int Interval, int Timeout) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bia((CWACPApp*)pInterchange, pSourceID, Options, bSyncFlag, Interval, Timeout); } return Result; }
+  internal static byte bbn(CMOMPBaseClass* t, sbyte* pSourceID, CONNCFGtypSPECIES Options, byte bSyncFlag, int Interval, int Timeout) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = Module.omb((CWACPApp*)pInterchange, pSourceID, (int)Options, bSyncFlag, Interval, Timeout); } return Result; }
 
-  internal static byte bbo(CMOMPBaseClass* t, sbyte* pSourceID, CONNCFGtypSPECIES* pOptions, int* pInterval, int* pTimeout) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = bib((CWACPApp*)pInterchange, pSourceID, pOptions, pInterval, pTimeout); } return Result; }
+  internal static byte bbo(CMOMPBaseClass* t, sbyte* pSourceID, CONNCFGtypSPECIES* pOptions, int* pInterval, int* pTimeout) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = Module.omc((CWACPApp*)pInterchange, pSourceID, (int*)pOptions, pInterval, pTimeout); } return Result; }
 
-  internal static byte* bbp(CMOMPBaseClass* t, sbyte* pSourceID, ushort* pGUIDSize) { CRNDZDStd* pRNDZDStd; uint pInterchange; byte* pBuffer = null; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { pRNDZDStd = bie((CWACPApp*)pInterchange, pSourceID); if (pRNDZDStd != null) { pBuffer = bco(pRNDZDStd, pGUIDSize); } } return pBuffer; }
+  internal static byte* bbp(CMOMPBaseClass* t, sbyte* pSourceID, ushort* pGUIDSize) { CRNDZDStd* pRNDZDStd; uint pInterchange; byte* pBuffer = null; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { pRNDZDStd = Module.omi((CWACPApp*)pInterchange, pSourceID); if (pRNDZDStd != null) { pBuffer = bco(pRNDZDStd, pGUIDSize); } } return pBuffer; }
 
-  internal static CRNDZDStd* bbq(CMOMPBaseClass* t, sbyte* pSourceID) { uint pInterchange; CRNDZDStd* pRNDZDStd = null; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { pRNDZDStd = bie((CWACPApp*)pInterchange, pSourceID); } return pRNDZDStd; }
+  internal static CRNDZDStd* bbq(CMOMPBaseClass* t, sbyte* pSourceID) { uint pInterchange; CRNDZDStd* pRNDZDStd = null; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { pRNDZDStd = Module.omi((CWACPApp*)pInterchange, pSourceID); } return pRNDZDStd; }
 
-  internal static STACK_TYPE bbr(CMOMPBaseClass* t, sbyte* pSourceID) { uint pInterchange; STACK_TYPE Stack = default(STACK_TYPE); pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Stack = bif((CWACPApp*)pInterchange, pSourceID); } return Stack; }
+  internal static STACK_TYPE bbr(CMOMPBaseClass* t, sbyte* pSourceID) { uint pInterchange; STACK_TYPE Stack = default(STACK_TYPE); pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Stack = (STACK_TYPE)Module.omj((CWACPApp*)pInterchange, pSourceID); } return Stack; }
 
   internal static byte bbs(CMOMPBaseClass* t, sbyte* pSourceID, sbyte* pByPassID) { uint pInterchange; byte Result = 0; pInterchange = (uint)(*(int*)((byte*)t + 4)); if (pInterchange != 0u && pSourceID != null) { Result = big((CWACPApp*)pInterchange, pSourceID, pByPassID); } return Result; }
 

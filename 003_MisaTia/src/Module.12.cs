@@ -817,8 +817,14 @@ internal unsafe partial class Module
 	}
 
 	
-	public static void ond(CWACPThread* k)
+	// CWACPThread::~CWACPThread: lets go of the thread handle (+0) that bbf kept.
+	public static unsafe void ond(CWACPThread* k)
 	{
+		if (*(int*)k != 0)
+		{
+			System.Runtime.InteropServices.GCHandle.FromIntPtr((IntPtr)(*(int*)k)).Free();
+			*(int*)k = 0;
+		}
 	}
 
 	public static void onf(CWACPThread* k)

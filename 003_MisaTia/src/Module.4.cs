@@ -117,8 +117,14 @@ partial class Module
         }
         return k;
     }
+    /// <summary>
+    /// CFamilyStub::CFamilyStub: a CMOMPBaseClass (mzg) on the app, whose messages the family stubs
+    /// send through it (+4). The 12-byte layout keeps no field for the server flag or source ID.
+    /// </summary>
     public static unsafe CMOMPBaseClass* mkx(CFamilyStub* k, CWACPApp* pLORSAVIAAppRef, byte bSvrFlag, sbyte* pServerSourceID)
     {
+        mzg((CMOMPBaseClass*)k);
+        *(int*)((nint)k + 4) = (int)pLORSAVIAAppRef;
         return (CMOMPBaseClass*)k;
     }
     public static unsafe uint mky(CFamilyStub* k, CWACPApp* pLORSAVIAAppRef)

@@ -21,7 +21,7 @@ internal unsafe delegate uint HostNotice(sbyte* pSourceID, uint ClassID, byte* p
 /// (queue lock), +56 CFmRouter*; CCommSvr +4 CInterchange*; ConnArgs +0 1 = connects / 0 = listens,
 /// +4 reader thread (GCHandle), +18 port, +24 ID (the connection string), +60 status, +61 link
 /// open, +64 receive buffer, +68 CEthCommSvr*, +72 ConnObj*, +76 peer CRNDZDStd*; CEthCommSvr +0
-/// class tag, +56 stack type.
+/// class tag, +56 stack type; CVirtualStack +16 CWACPThread (the interchange's worker).
 /// </summary>
 internal partial class Module
 {
@@ -45,6 +45,14 @@ internal partial class Module
     [DllImport("libc", EntryPoint = "shutdown")] static extern int shutdown(int s, int how);
 
     // ---------------------------------------------------------------- CCommSvr
+
+    // CCommSvr::CCommSvr: a server for the links of pInterchange (+4).
+    public static unsafe CCommSvr* CommSvr_Construct(CCommSvr* k, CInterchange* pInterchange)
+    {
+        *(int*)k = 0;
+        *(int*)((nint)k + 4) = (int)pInterchange;
+        return k;
+    }
 
     // CCommSvr::~CCommSvr: closes every link still open, so no reader outlives the server.
     public static unsafe void lpo(CCommSvr* k)
@@ -286,6 +294,28 @@ internal partial class Module
 
     // ---------------------------------------------------------------- CInterchange
 
+    // Size of the interchange's input queue, where received frames wait for the worker.
+    const uint InterchangeQueueSize = 4u * (LinkBufferSize + 32u);
+
+    /// <summary>
+    /// CInterchange::CInterchange: the worker's mutex (+20), the run flag (+24) set, the input queue
+    /// (+28) and its lock (+52), the router whose app takes what arrives (+56), an empty link table
+    /// (+64), the comm server (+262212) and the semaphore the worker waits on (+262216). The owner
+    /// starts the worker (bbf with muo).
+    /// </summary>
+    public static unsafe CInterchange* Interchange_Construct(CInterchange* k, CFmRouter* pRouter)
+    {
+        omq((CWACPMutex*)((nint)k + 20));
+        *(sbyte*)((nint)k + 24) = 1;
+        ovw((uint8QManager*)((nint)k + 28), (byte*)owi(0, InterchangeQueueSize), InterchangeQueueSize, 0);
+        omq((CWACPMutex*)((nint)k + 52));
+        *(int*)((nint)k + 56) = (int)pRouter;
+        mwh((CLinkTable*)((nint)k + 64));
+        *(int*)((nint)k + 262212) = (int)CommSvr_Construct((CCommSvr*)owi(0, 8u), k);
+        *(int*)((nint)k + 262216) = (int)omu((CWACPSemaphore*)owi(0, 8u), null, 0, 65535);
+        return k;
+    }
+
     /// <summary>
     /// CInterchange input: queues a frame that a link's reader received, after its ID (32 bytes),
     /// and wakes the worker. Only a whole frame (its length field equal to Size) is taken; a frame
@@ -392,13 +422,15 @@ internal partial class Module
                 {
                     uint classID = ReadInt32(frame + 9);
                     void* app = (void*)*(int*)((nint)router + 24);
+                    // A message without a body comes with no buffer.
+                    byte* body = size > 15u ? frame + 13 : null;
                     if (GetFamily(classID) == 29)
                     {
-                        olo((sbyte*)((nint)c + 24), classID, frame + 13, app);
+                        olo((sbyte*)((nint)c + 24), classID, body, app);
                     }
                     else
                     {
-                        olr((sbyte*)((nint)c + 24), classID, frame + 13, app);
+                        olr((sbyte*)((nint)c + 24), classID, body, app);
                     }
                 }
             }
@@ -498,6 +530,20 @@ internal partial class Module
 
     // ---------------------------------------------------------------- CConObjSvr (002's class)
 
+    /// <summary>
+    /// CConObjSvr::CConObjSvr, on zeroed memory: class tag 30 (+0), its CMsgSvr (+32) sending family
+    /// 30 through pInterchange, the link table whose links it keeps connection objects for (+108) and
+    /// its lock (+116).
+    /// </summary>
+    public static unsafe CConObjSvr* ConObjSvr_Construct(CConObjSvr* k, CLinkTable* pLinkTable, CInterchange* pInterchange)
+    {
+        *(int*)k = 30;
+        mzy((CMsgSvr*)((nint)k + 32), 30, 0, (LinkStruct*)pInterchange);
+        *(int*)((nint)k + 108) = (int)pLinkTable;
+        omq((CWACPMutex*)((nint)k + 116));
+        return k;
+    }
+
     // CConObjSvr::SetConnectionStatus: a link that comes up starts its keep-alive timer, one that
     // goes down stops it.
     public static unsafe byte lqv(CConObjSvr* k, sbyte* pSourceID, byte bStatus)
@@ -595,6 +641,30 @@ internal partial class Module
             }
         }
         return result;
+    }
+
+    /// <summary>
+    /// CObjSvr::CObjSvr, on zeroed memory (64 bytes, a CFmRNDZObjSvr's size): the family it serves as
+    /// its class tag (+0: 29 makes the rendezvous server, a family other than 28 to 30 an observer)
+    /// and its CMsgSvr (+8) sending through pInterchange.
+    /// </summary>
+    public static unsafe CObjSvr* ObjSvr_Construct(CObjSvr* k, ushort Family, CInterchange* pInterchange)
+    {
+        *(int*)k = Family;
+        mzy((CMsgSvr*)((nint)k + 8), Family, 0, (LinkStruct*)pInterchange);
+        return k;
+    }
+
+    /// <summary>
+    /// CTrapObjSvr::CTrapObjSvr, on zeroed memory: class tag 28 (+0), the error record (+8), the
+    /// CErrSvr (+76) and the CMsgSvr (+120) sending family 28 through pInterchange.
+    /// </summary>
+    public static unsafe CTrapObjSvr* TrapObjSvr_Construct(CTrapObjSvr* k, CInterchange* pInterchange)
+    {
+        *(int*)k = 28;
+        CErrEStd_Construct((CErrEStd*)((nint)k + 8));
+        mzy((CMsgSvr*)((nint)k + 120), 28, 0, (LinkStruct*)pInterchange);
+        return k;
     }
 
     // CFmRNDZObjSvr send: the family-29 message goes out through the server's CMsgSvr.
@@ -698,6 +768,27 @@ internal partial class Module
 
     // ---------------------------------------------------------------- CWACPApp
 
+    /// <summary>
+    /// CWACPApp::CWACPApp, on zeroed memory: running (+0 clear), its two events (+4, set on each
+    /// status change, and +8), an empty link table (+16), the connection server (+212) on that
+    /// table, the router (+484) with the trace and trap servers, and the rendezvous stub (+608)
+    /// holding the app's 16-byte GUID. Its servers send through pInterchange; the owner registers
+    /// the object servers with the router (mqz).
+    /// </summary>
+    public static unsafe CWACPApp* WACPApp_Construct(CWACPApp* k, CInterchange* pInterchange, CTraceSvr* pTraceSvr, CTrapObjSvr* pTrapObjSvr, byte* pGUID)
+    {
+        *(sbyte*)k = 0;
+        *(int*)((nint)k + 4) = (int)omk((CWACPEvent*)owi(0, 8u));
+        *(int*)((nint)k + 8) = (int)omk((CWACPEvent*)owi(0, 8u));
+        *(int*)((nint)k + 16) = (int)mwh((CLinkTable*)owi(0, 262148u));
+        ConObjSvr_Construct((CConObjSvr*)((nint)k + 212), (CLinkTable*)*(int*)((nint)k + 16), pInterchange);
+        mqw((CFmRouter*)((nint)k + 484));
+        mqy((CFmRouter*)((nint)k + 484), pTraceSvr, pTrapObjSvr, k);
+        nqh((CRNDZStub*)((nint)k + 608), k);
+        npt((CRNDZDStd*)((nint)k + 612), pGUID, 16);
+        return k;
+    }
+
     // CWACPApp notification callback: hands the notice to the host's routine; 1 with no host.
     public static unsafe uint olr(sbyte* pSourceID, uint ClassID, byte* pBuf, void* pWACPApp)
     {
@@ -758,7 +849,8 @@ internal partial class Module
 
     /// <summary>
     /// CWACPApp::~CWACPApp: wakes its waiters (olt), ends the rendezvous stub and the router,
-    /// closes the connection server's mutex and closes and deletes its two events.
+    /// closes the connection server's mutex, closes and deletes its two events and frees its link
+    /// table.
     /// </summary>
     public static unsafe void oln(CWACPApp* k)
     {
@@ -776,6 +868,8 @@ internal partial class Module
                 *(int*)((nint)k + offset) = 0;
             }
         }
+        owk(0, (void*)*(int*)((nint)k + 16));
+        *(int*)((nint)k + 16) = 0;
     }
 
     // ---------------------------------------------------------------- CFamilyStub, CTraceSvr
@@ -873,6 +967,38 @@ internal unsafe partial class Module1
         *(int*)t = handle;
         worker.Start();
         return handle;
+    }
+
+    /// <summary>
+    /// CVirtualStack::CVirtualStack: a CMOMPBaseClass (bbe) on the app (+4), the interchange it runs
+    /// (+12), whose worker (muo) it starts on its thread (+16, a CWACPThread), and the lock of its
+    /// calls (+24).
+    /// </summary>
+    internal static CVirtualStack* VirtualStack_Construct(CVirtualStack* t, CWACPApp* pApp, CWACPStack* pStack)
+    {
+        bbe((CMOMPBaseClass*)t);
+        *(int*)((byte*)t + 4) = (int)pApp;
+        *(int*)((byte*)t + 12) = (int)pStack;
+        *(int*)((byte*)t + 24) = (int)bim((CWACPMutex*)sys_malloc((tagMemoryPool)0, 4u));
+        Module.onc((CWACPThread*)((byte*)t + 16));
+        bbf((CWACPThread*)((byte*)t + 16), pStack);
+        return t;
+    }
+
+    /// <summary>
+    /// CVirtualStack::~CVirtualStack: stops the interchange's worker (ona) and waits for its thread
+    /// to end, which it may not even have begun, then deletes the interchange (bgv), lets go of the
+    /// thread and closes the lock. The app stays its owner's.
+    /// </summary>
+    internal static void VirtualStack_Destruct(CVirtualStack* t)
+    {
+        Module.ona((CWACPStack*)*(int*)((byte*)t + 12));
+        ((Thread)GCHandle.FromIntPtr((System.IntPtr)(*(int*)((byte*)t + 16))).Target).Join();
+        bgv(t);
+        Module.ond((CWACPThread*)((byte*)t + 16));
+        bin((CWACPMutex*)*(int*)((byte*)t + 24));
+        sys_free((tagMemoryPool)0, (void*)*(int*)((byte*)t + 24));
+        *(int*)((byte*)t + 24) = 0;
     }
 
     /// <summary>

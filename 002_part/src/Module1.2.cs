@@ -458,6 +458,8 @@ internal partial class Module1
 					*(int*)((ulong)ptr3 + 20UL) = num;
 					*(int*)((ulong)ptr3 + 16UL) = num;
 					*(int*)((ulong)ptr3 + 4UL) = 0;
+					// No keep-alive poll (the app's pass, WACPApp_KeepAlive) has gone out yet.
+					*(int*)((ulong)ptr3 + 24UL) = 0;
 				}
 				result = 1;
 			}

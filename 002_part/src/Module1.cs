@@ -170,10 +170,8 @@ internal partial class Module1
     /// <summary>
     /// Returns the new value, so incrementing 0 returns 1.
     /// </summary>
-    [DllImport("kernel32", EntryPoint = "InterlockedIncrement", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int InterlockedIncrement(int* p0);
+    public static unsafe int InterlockedIncrement(int* p0) => Win32.Kernel32.InterlockedIncrement(p0);
 
     [DllImport("libc", EntryPoint = "strstr", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -232,20 +230,16 @@ internal partial class Module1
     /// prefix, as in \\.\COM10. ReadFile, WriteFile and WaitCommEvent run asynchronously only on a
     /// handle opened with FILE_FLAG_OVERLAPPED in p5.
     /// </summary>
-    [DllImport("kernel32", EntryPoint = "CreateFileW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* CreateFileW(ushort* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6);
+    public static unsafe void* CreateFileW(ushort* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6) => Win32.Kernel32.CreateFileW(p0, p1, p2, p3, p4, p5, p6);
 
     /// <summary>
     /// On an overlapped handle, FALSE with GetLastError 997 (ERROR_IO_PENDING) means the read was
     /// queued, not failed. The buffer and the _OVERLAPPED must stay at the same address until it
     /// completes.
     /// </summary>
-    [DllImport("kernel32", EntryPoint = "ReadFile", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ReadFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4);
+    public static unsafe int ReadFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4) => Win32.Kernel32.ReadFile(p0, p1, p2, p3, p4);
 
     /// <summary>
     /// Writes terminators into p0, so p0 must be writable. It keeps its position between calls, so
@@ -281,45 +275,35 @@ internal partial class Module1
     /// A ReadIntervalTimeout of 0xFFFFFFFF, with the read multiplier and constant both 0, makes
     /// ReadFile return at once with whatever is buffered, even 0 bytes.
     /// </summary>
-    [DllImport("kernel32", EntryPoint = "SetCommTimeouts", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetCommTimeouts(void* p0, _COMMTIMEOUTS* p1);
+    public static unsafe int SetCommTimeouts(void* p0, _COMMTIMEOUTS* p1) => Win32.Kernel32.SetCommTimeouts(p0, p1);
 
     /// <summary>
     /// Fill the _DCB from GetCommState and change only the fields needed, so untouched settings
     /// keep their current values. DCBlength must hold the structure size.
     /// </summary>
-    [DllImport("kernel32", EntryPoint = "SetCommState", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetCommState(void* p0, _DCB* p1);
+    public static unsafe int SetCommState(void* p0, _DCB* p1) => Win32.Kernel32.SetCommState(p0, p1);
 
     /// <summary>
     /// Follows the same overlapped rules as ReadFile. A finished write can report fewer bytes in p3
     /// than p2 asked for.
     /// </summary>
-    [DllImport("kernel32", EntryPoint = "WriteFile", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int WriteFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4);
+    public static unsafe int WriteFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4) => Win32.Kernel32.WriteFile(p0, p1, p2, p3, p4);
 
     [SuppressUnmanagedCodeSecurity]
     public static unsafe int HeapFree(void* p0, uint p1, void* p2) => Win32.Kernel32.HeapFree(p0, p1, p2);
 
-    [DllImport("kernel32", EntryPoint = "GetCommState", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetCommState(void* p0, _DCB* p1);
+    public static unsafe int GetCommState(void* p0, _DCB* p1) => Win32.Kernel32.GetCommState(p0, p1);
 
     /// <summary>
     /// Blocks go back through HeapFree on the same heap handle, never through free. Flag 0x8 zeroes
     /// the block.
     /// </summary>
-    [DllImport("kernel32", EntryPoint = "HeapAlloc", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* HeapAlloc(void* p0, uint p1, uint p2);
+    public static unsafe void* HeapAlloc(void* p0, uint p1, uint p2) => Win32.Kernel32.HeapAlloc(p0, p1, p2);
 
     /// <summary>
     /// Bits in p1 are 0x10 CTS, 0x20 DSR, 0x40 ring and 0x80 carrier detect.
@@ -484,24 +468,18 @@ internal partial class Module1
     /// A null p0 means the local server and a p1 of 0xFFFFFFFF the current session. The channel
     /// name is at most 7 ANSI characters. Null means failure.
     /// </summary>
-    [DllImport("wtsapi32", EntryPoint = "WTSVirtualChannelOpen", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* WTSVirtualChannelOpen(void* p0, uint p1, sbyte* p2);
+    public static unsafe void* WTSVirtualChannelOpen(void* p0, uint p1, sbyte* p2) => Win32.Wtsapi32.WTSVirtualChannelOpen(p0, p1, p2);
 
     /// <summary>
     /// The buffer returned through p2 is freed with WTSFreeMemory. A file handle obtained this way
     /// belongs to the channel and is not closed with CloseHandle.
     /// </summary>
-    [DllImport("wtsapi32", EntryPoint = "WTSVirtualChannelQuery", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int WTSVirtualChannelQuery(void* p0, _WTS_VIRTUAL_CLASS p1, void** p2, uint* p3);
+    public static unsafe int WTSVirtualChannelQuery(void* p0, _WTS_VIRTUAL_CLASS p1, void** p2, uint* p3) => Win32.Wtsapi32.WTSVirtualChannelQuery(p0, p1, p2, p3);
 
-    [DllImport("wtsapi32", EntryPoint = "WTSVirtualChannelClose", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int WTSVirtualChannelClose(void* p0);
+    public static unsafe int WTSVirtualChannelClose(void* p0) => Win32.Wtsapi32.WTSVirtualChannelClose(p0);
 
     /// <summary>
     /// Fails unless dwOSVersionInfoSize holds the structure size.
@@ -511,10 +489,8 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int GetVersionExW(_OSVERSIONINFOW* p0);
 
-    [DllImport("wtsapi32", EntryPoint = "WTSFreeMemory", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void WTSFreeMemory(void* p0);
+    public static unsafe void WTSFreeMemory(void* p0) => Win32.Wtsapi32.WTSFreeMemory(p0);
 
     /// <summary>
     /// The buffer in p3 is freed with WTSFreeMemory, and p4 gives its size in bytes including the

@@ -178,7 +178,7 @@ internal unsafe partial class Module1
         result = bbk((CMOMPBaseClass*)t, (sbyte*)hDevice,
                             GetFamily(MsgClassID), GetGenus(MsgClassID),
                             GetSpecies(MsgClassID), pBuf, BufSize,
-                                  /*EncryptionOn*/ 0);
+                                  /*EncryptionOn*/ Module.LinkEncryption((CLinkTable*)*(int*)(*(int*)((byte*)t + 4) + 16), (sbyte*)hDevice));
         if (pBuf != null) {
             sys_free((tagMemoryPool)0, (void*)pBuf);
         }
@@ -213,7 +213,7 @@ internal unsafe partial class Module1
         result = bbk((CMOMPBaseClass*)t, (sbyte*)hDevice, 
                             GetFamily(MsgClassID), GetGenus(MsgClassID), 
                             GetSpecies(MsgClassID), pBuf, BufSize, 
-                                  /*EncryptionOn*/ 0);
+                                  /*EncryptionOn*/ Module.LinkEncryption((CLinkTable*)*(int*)(*(int*)((byte*)t + 4) + 16), (sbyte*)hDevice));
         if (pBuf != null) {
             sys_free((tagMemoryPool)0, (void*)pBuf);
         }
@@ -504,30 +504,30 @@ internal unsafe partial class Module1
         ConnArgs* pServerRec;
         ConnArgs* pCRec;
 
-        pClientRec = baw((CWACPAppList*)*((int*)((byte*)t + 8)), pSourceID);
+        pClientRec = baw((CWACPAppList*)*((int*)((byte*)t + 16)), pSourceID);
         if (pClientRec != null) {
             if (pByPassID != null) {
-                pServerRec = baw((CWACPAppList*)*((int*)((byte*)t + 8)), pByPassID);
+                pServerRec = baw((CWACPAppList*)*((int*)((byte*)t + 16)), pByPassID);
                 if (pServerRec != null) {
-                    // Each record gets a 32-byte copy of the other's data from offset 28, and the
+                    // Each record gets a 32-byte copy of the other's source ID (offset 24), and the
                     // copy pointer is stored even when allocation fails and it is null; the result
                     // is 1 even then.
                     pClientCopy = sys_malloc((tagMemoryPool)0, 32u);
                     *((void**)((byte*)pClientRec + 80)) = pClientCopy;
                     if (pClientCopy != null) {
-                        memmove(pClientCopy, (void*)((byte*)pServerRec + 28), 32u);
+                        memmove(pClientCopy, (void*)((byte*)pServerRec + 24), 32u);
                     }
                     pServerCopy = sys_malloc((tagMemoryPool)0, 32u);
                     *((void**)((byte*)pServerRec + 80)) = pServerCopy;
                     if (pServerCopy != null) {
-                        memmove(pServerCopy, (void*)((byte*)pClientRec + 28), 32u);
+                        memmove(pServerCopy, (void*)((byte*)pClientRec + 24), 32u);
                     }
                     result = 1;
                 }
             } else {
                 // With no bypass ID, the pointer at offset 80 is treated as the peer's source ID;
                 // the peer's copy is freed and then the client's own copy is freed and cleared.
-                pCRec = baw((CWACPAppList*)*((int*)((byte*)t + 8)), *((sbyte**)((byte*)pClientRec + 80)));
+                pCRec = baw((CWACPAppList*)*((int*)((byte*)t + 16)), *((sbyte**)((byte*)pClientRec + 80)));
                 if (pCRec != null) {
                     sys_free((tagMemoryPool)0, *((void**)((byte*)pCRec + 80)));
                     *((void**)((byte*)pCRec + 80)) = null;

@@ -274,15 +274,14 @@ internal unsafe partial class Module
 	public static int ojj(_iobuf* Stream, sbyte* format, sbyte* vList)
 	{
 		int result;
-		// Only a null stream produces output, on the console through vprintf. Any other stream
-		// returns 0 with nothing written.
+		// A null stream is the console (vprintf); any other is a file (vfprintf).
 		if (Stream == null)
 		{
 			result = Module.vprintf(format, vList);
 		}
 		else
 		{
-			result = 0;
+			result = Module.vfprintf(Stream, format, vList);
 		}
 		return result;
 	}

@@ -1161,12 +1161,27 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Always returns 0.
+    /// CErrSvr, read from bytes: the inverse of SerializeToBytes (mjv). The ID's byte count (4),
+    /// the ID (SerializedCreate, mju), the message length and the message (SetMsg, mjp), then the
+    /// CRC over all of them. Returns 1 when read, 0 (nothing changed) for another ID size or a CRC
+    /// that does not match.
     /// </summary>
     public static unsafe byte mjr(CErrSvr * k, byte * pBuffer)
     {
-        int s = 0;
-        return (byte)s;
+        byte result = 0;
+        if (pBuffer != null && ReadInt16(pBuffer) == 4)
+        {
+            uint length = ReadInt32(pBuffer + 6);
+            if (ReadInt16(pBuffer + 10 + length) == CalculateCRC(pBuffer, 10u + length))
+            {
+                byte* queueBytes = stackalloc byte[24];
+                ovw((uint8QManager*)queueBytes, pBuffer + 2, 4u, 1);
+                mju(k, (uint8QManager*)queueBytes);
+                mjp(k, length > 0u ? pBuffer + 10 : null, length);
+                result = 1;
+            }
+        }
+        return result;
     }
 
     /// <summary>

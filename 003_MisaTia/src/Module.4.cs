@@ -255,8 +255,8 @@ partial class Module
         return retVal;
     }
     /// <summary>
-    /// Only pSource is checked. pSourceID goes to mzm as given, and the last argument is 0 where
-    /// mlc to mlg pass 1.
+    /// Only pSource is checked. pSourceID goes to mzm as given, with the encryption setting of its
+    /// link as the encryption flag.
     /// </summary>
     public static unsafe byte mlh(CFamilyStub* k, sbyte* pSourceID, ushort Family, byte Genus, byte Species, DtData* pSource)
     {
@@ -274,7 +274,8 @@ partial class Module
             if (pBuffer != null) {
                 /* GET THE DATA */
                 if (ouc(pSource, pBuffer) > 0) {
-                    retVal = mzm((CMOMPBaseClass*)k, pSourceID, Family, Genus, Species, pBuffer, BufferSize, 0);
+                    retVal = mzm((CMOMPBaseClass*)k, pSourceID, Family, Genus, Species, pBuffer, BufferSize,
+                        LinkEncryption((CLinkTable*)*(int*)(*(int*)((nint)k + 4) + 16), pSourceID));
                 }
             }
             owk(0, pBuffer);

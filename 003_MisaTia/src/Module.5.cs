@@ -108,17 +108,19 @@ internal partial class Module
 
 	/// <summary>
 	/// Worker loop. It holds the mutex at offset 20 for its whole run. It waits on the handle at
-	/// 262216 before each pass and keeps going while the running flag at 24 equals 1.
+	/// 262216 before each pass, at most KeepAliveTick ms, and keeps going while the running flag at
+	/// 24 equals 1. Each pass hands on the frames that came and runs the keep-alive timers.
 	/// </summary>
 	public unsafe static uint muo(void* pData)
 	{
 		CInterchange* ptr = (CInterchange*)pData;
 		oms((CWACPMutex*)((long)ptr + 20L), uint.MaxValue);
-		omx((CWACPSemaphore*)*(int*)((long)ptr + 262216L), uint.MaxValue);
+		omx((CWACPSemaphore*)*(int*)((long)ptr + 262216L), KeepAliveTick);
 		while (mvc(ptr) == 1)
 		{
 			muz(ptr);
-			omx((CWACPSemaphore*)*(int*)((long)ptr + 262216L), uint.MaxValue);
+			Interchange_KeepAlive(ptr);
+			omx((CWACPSemaphore*)*(int*)((long)ptr + 262216L), KeepAliveTick);
 		}
 		omt((CWACPMutex*)((long)ptr + 20L));
 		return 1u;

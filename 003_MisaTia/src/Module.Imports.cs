@@ -93,13 +93,32 @@ internal partial class Module
         return 34;
     }
 
-    /// <summary>
-    /// printf over an MSVC x86 va_list: the arguments lie one after another from vList, each taking
-    /// 4 bytes (8 for %f's double). Supports the flags - + space # 0, width and precision (or *),
-    /// the length letters h/l (no effect on x86) and %d %i %u %x %X %s %c %f %%. Returns the number
-    /// of characters written to the console.
-    /// </summary>
+    // vprintf: the text of vformat goes to the console; returns its length.
     public static unsafe int vprintf(sbyte* format, sbyte* vList)
+    {
+        string text = vformat(format, vList);
+        System.Console.Out.Write(text);
+        return text.Length;
+    }
+
+    // vfprintf: the text of vformat goes to a C runtime stream; returns its length, -1 on failure.
+    public static unsafe int vfprintf(_iobuf* stream, sbyte* format, sbyte* vList)
+    {
+        System.IntPtr text = Marshal.StringToHGlobalAnsi(vformat(format, vList));
+        int result = fputs((sbyte*)text, stream) >= 0 ? (int)strlen((sbyte*)text) : -1;
+        Marshal.FreeHGlobal(text);
+        return result;
+    }
+
+    [DllImport("libc", EntryPoint = "fputs")]
+    static extern unsafe int fputs(sbyte* s, _iobuf* stream);
+
+    /// <summary>
+    /// printf's text over an MSVC x86 va_list: the arguments lie one after another from vList, each
+    /// taking 4 bytes (8 for %f's double). Supports the flags - + space # 0, width and precision (or
+    /// *), the length letters h/l (no effect on x86) and %d %i %u %x %X %s %c %f %%.
+    /// </summary>
+    static unsafe string vformat(sbyte* format, sbyte* vList)
     {
         var o = new StringBuilder();
         byte* f = (byte*)format;
@@ -216,8 +235,7 @@ internal partial class Module
             else
                 o.Append(' ', pad).Append(sign).Append(body);
         }
-        System.Console.Out.Write(o.ToString());
-        return o.Length;
+        return o.ToString();
     }
 
     // Integer digits padded to the precision; precision 0 prints nothing for zero.

@@ -426,8 +426,9 @@ internal partial class Module
                 byte* values = entry;
                 if ((type & 192) != 0)
                 {
-                    count = ReadInt16(p);
-                    p += 2;
+                    // A variable array comes with its count; a fixed one whole, with none (auz).
+                    count = (type & 64) != 0 ? ReadInt16(p) : *(ushort*)(entry + 4);
+                    p += (type & 64) != 0 ? 2 : 0;
                     values = count > 0 ? (byte*)owi(0, (uint)(count * w)) : null;
                     if (count > 0 && values == null)
                         return 0;
@@ -447,6 +448,9 @@ internal partial class Module
                 }
                 if ((type & 192) != 0)
                 {
+                    // A fixed string's last byte is its terminator, which oxw keeps for itself.
+                    if ((type & 64) == 0 && (type & 40) == 8 && count > 0)
+                        count--;
                     byte stored = oxw((CDMOIBData_u*)entry, values, (byte)((type & 7) + 1), count, (byte)((type & 40) == 32 ? 1 : 0));
                     owk(0, values);
                     if (stored == 0)
@@ -718,13 +722,19 @@ internal unsafe partial class Module1
                 for (ushort j = 0; vector != null && j < *(ushort*)((byte*)vector + 8); j++)
                     size += auy(avg(vector, j), 65535);
             }
-            else if ((type & 192) != 0)
+            else if ((type & 64) != 0)
             {
                 ushort count = *(int*)entry != 0 ? *(ushort*)(entry + 4) : (ushort)0;
                 // A string's terminator is not sent.
                 if ((type & 40) == 8 && count > 0)
                     count--;
                 size += 2u + (uint)count * Module.oya((CDMOIBData_u*)entry);
+            }
+            else if ((type & 128) != 0)
+            {
+                // A fixed array goes whole (a fixed string with its terminator), with no count, as
+                // the typed records (DtData) write theirs.
+                size += (uint)(*(int*)entry != 0 ? *(ushort*)(entry + 4) : 0) * Module.oya((CDMOIBData_u*)entry);
             }
             else
             {
@@ -783,6 +793,9 @@ internal unsafe partial class Module1
                 {
                     values = (byte*)*(int*)entry;
                     count = values != null ? *(ushort*)(entry + 4) : (ushort)0;
+                }
+                if ((type & 64) != 0)
+                {
                     if ((type & 40) == 8 && count > 0)
                         count--;
                     Module.WriteInt16(p, count);

@@ -20,8 +20,13 @@ internal unsafe delegate uint HostNotice(sbyte* pSourceID, uint ClassID, byte* p
 /// Layouts added here (003 offsets): CInterchange +28 uint8QManager (input queue), +52 CWACPMutex
 /// (queue lock), +56 CFmRouter*; CCommSvr +4 CInterchange*; ConnArgs +0 1 = connects / 0 = listens,
 /// +4 reader thread (GCHandle), +18 port, +24 ID (the connection string), +60 status, +61 link
-/// open, +64 receive buffer, +68 CEthCommSvr*, +72 ConnObj*, +76 peer CRNDZDStd*; CEthCommSvr +0
-/// class tag, +56 stack type; CVirtualStack +16 CWACPThread (the interchange's worker).
+/// open, +62 encryption on, +64 receive buffer, +68 CEthCommSvr*, +72 ConnObj*, +76 peer CRNDZDStd*;
+/// CEthCommSvr +0 class tag, +56 stack type; CVirtualStack +8 encryption on for the links it opens,
+/// +16 CWACPThread (the interchange's worker).
+/// Encryption: each app's rendezvous GUID (+612) is a key of gen_rand_key (mgw). A send with the
+/// encryption flag set (the link's +62, which bgr and the family stubs pass) leaves with its body in
+/// whole AES blocks (mgu) under the peer's GUID (ConnArgs+76); on a link with encryption on, muz
+/// decrypts (mgv) every body but the rendezvous's under the app's own GUID. The class ID stays clear.
 /// </summary>
 internal partial class Module
 {
@@ -30,6 +35,9 @@ internal partial class Module
 
     // Size of a link's receive buffer (ConnArgs+64), so also the largest frame a link takes.
     const uint LinkBufferSize = 65536u;
+
+    // The longest the interchange's worker waits for a frame before its keep-alive pass, in ms.
+    const uint KeepAliveTick = 1000u;
 
     // The host's notice routine (olr); set by the program's start.
     public static HostNotice olrHost;
@@ -43,6 +51,7 @@ internal partial class Module
     [DllImport("libc", EntryPoint = "recv")] static extern unsafe int recv(int s, void* buf, int len, int flags);
     [DllImport("libc", EntryPoint = "recvfrom")] static extern unsafe int recvfrom(int s, void* buf, int len, int flags, void* from, int* fromlen);
     [DllImport("libc", EntryPoint = "shutdown")] static extern int shutdown(int s, int how);
+    [DllImport("libc", EntryPoint = "fflush")] static extern unsafe int fflush(_iobuf* stream);
 
     // ---------------------------------------------------------------- CCommSvr
 
@@ -138,6 +147,10 @@ internal partial class Module
                 }
             }
         }
+        else if (eth != null && *(int*)eth != CommSvrClassCEthCommSvr)
+        {
+            result = Module1.CommSvr_ConnectDevice(k, c);
+        }
         return result;
     }
 
@@ -181,6 +194,10 @@ internal partial class Module
             omt(lockEth);
             result = 1;
         }
+        else if (eth != null)
+        {
+            result = Module1.CommSvr_DisconnectDevice(k, c);
+        }
         return result;
     }
 
@@ -192,6 +209,10 @@ internal partial class Module
         if (eth != null && *(int*)eth == CommSvrClassCEthCommSvr)
         {
             result = mkn(eth, pBuf, Size);
+        }
+        else if (eth != null)
+        {
+            result = Module1.CommSvr_SendDevice(k, c, pBuf, Size);
         }
         return result;
     }
@@ -349,15 +370,21 @@ internal partial class Module
 
     /// <summary>
     /// CInterchange send: frames the class ID and the body with GeneratePacket and sends the frame
-    /// on the open link of pSourceID. Returns what the transport returns, 0 with no open link.
+    /// on the open link of pSourceID. With bEncryptionOn set, a body goes encrypted (mgu) under the
+    /// peer's rendezvous GUID (ConnArgs+76), in whole AES blocks: its size is rounded up to a
+    /// multiple of 16 and the tail zero-filled, as ChunkAESEncrypt writes whole blocks only. Returns
+    /// what the transport returns, 0 with no open link (or no peer GUID to encrypt under).
     /// </summary>
-    public static unsafe byte SendPacket(CInterchange* k, sbyte* pSourceID, uint ClassID, byte* pBuf, uint Size)
+    public static unsafe byte SendPacket(CInterchange* k, sbyte* pSourceID, uint ClassID, byte* pBuf, uint Size, byte bEncryptionOn = 0)
     {
         byte result = 0;
         ConnArgs* c = mwm((CLinkTable*)((nint)k + 64), pSourceID);
-        if (c != null && *(sbyte*)((nint)c + 61) == 1)
+        bool encrypt = bEncryptionOn != 0 && pBuf != null && Size > 0u;
+        byte* key = encrypt && c != null && *(int*)((nint)c + 76) != 0 ? npu((CRNDZDStd*)*(int*)((nint)c + 76), null) : null;
+        if (c != null && *(sbyte*)((nint)c + 61) == 1 && (!encrypt || key != null))
         {
-            byte* payload = (byte*)owi(0, Size + 4u);
+            uint bodySize = encrypt ? (Size + 15u) & ~15u : Size;
+            byte* payload = (byte*)owj(0, 1u, bodySize + 4u);
             if (payload != null)
             {
                 uint frameSize = 0;
@@ -366,9 +393,14 @@ internal partial class Module
                 {
                     memcpy(payload + 4, pBuf, Size);
                 }
-                byte* frame = GeneratePacket(&frameSize, *(short*)((nint)c + 18), 0, 0, payload, Size + 4u);
+                if (encrypt)
+                {
+                    mgu(null, key, payload + 4, payload + 4, bodySize);
+                }
+                byte* frame = GeneratePacket(&frameSize, *(short*)((nint)c + 18), 0, 0, payload, bodySize + 4u);
                 if (frame != null)
                 {
+                    Trace((CFmRouter*)*(int*)((nint)k + 56), "%s: sent %u/%u/%u, %u bytes\n", (int)((nint)c + 24), GetFamily(ClassID), GetGenus(ClassID), GetSpecies(ClassID), (int)Size);
                     result = CommSvr_Send((CCommSvr*)*(int*)((nint)k + 262212), c, frame, frameSize);
                     owk(0, frame);
                 }
@@ -381,8 +413,9 @@ internal partial class Module
     /// <summary>
     /// CInterchange worker pass: takes every queued frame, checks its header (0x17 0x01 0x0C), its
     /// length and its CRC, finds the link of its ID and hands the message to the router's app:
-    /// family 29 to the rendezvous callback olo, every other family to the host (olr). A frame that
-    /// fails a check or has no link is dropped.
+    /// family 29 to the rendezvous callback olo, every other family to the host (olr), its body
+    /// decrypted first on a link with encryption on. A frame that fails a check or has no link is
+    /// dropped.
     /// </summary>
     public static unsafe void muz(CInterchange* k)
     {
@@ -422,19 +455,78 @@ internal partial class Module
                 {
                     uint classID = ReadInt32(frame + 9);
                     void* app = (void*)*(int*)((nint)router + 24);
+                    Trace(router, "%s: received %u/%u/%u, %u bytes\n", (int)((nint)c + 24), GetFamily(classID), GetGenus(classID), GetSpecies(classID), (int)(size - 15u));
                     // A message without a body comes with no buffer.
                     byte* body = size > 15u ? frame + 13 : null;
                     if (GetFamily(classID) == 29)
                     {
                         olo((sbyte*)((nint)c + 24), classID, body, app);
                     }
+                    // On a link with encryption on (+62) a body comes in whole AES blocks under the
+                    // app's own rendezvous GUID (+612); one that does not is dropped.
+                    else if (body != null && *(sbyte*)((nint)c + 62) != 0)
+                    {
+                        if ((size - 15u) % 16u == 0u)
+                        {
+                            mgv(null, npu((CRNDZDStd*)((nint)app + 612), null), body, body, size - 15u);
+                            Interchange_Deliver(k, c, classID, body, size - 15u, (CWACPApp*)app);
+                        }
+                    }
                     else
                     {
-                        olr((sbyte*)((nint)c + 24), classID, body, app);
+                        Interchange_Deliver(k, c, classID, body, size - 15u, (CWACPApp*)app);
                     }
                 }
             }
             owk(0, frame);
+        }
+    }
+
+    /// <summary>
+    /// CInterchange delivery of a message from the peer of link c, the rendezvous's apart (muz).
+    /// Whatever the peer sends restarts the link's keep-alive timer (the connection server's
+    /// ResetTimer and StartTimer). A link joined to another by SetByPass (ConnArgs+80, the other's
+    /// source ID) passes every message but a connection message (family 30) on to that link as it
+    /// came. Otherwise an error (family 28) goes through the trap server (TrapObjSvr_Receive), a
+    /// connection message through the app (WACPApp_ConnMessage), and the rest to the host (olr).
+    /// </summary>
+    static unsafe void Interchange_Deliver(CInterchange* k, ConnArgs* c, uint ClassID, byte* pBody, uint Size, CWACPApp* app)
+    {
+        sbyte* id = (sbyte*)((nint)c + 24);
+        sbyte* byPassID = (sbyte*)*(int*)((nint)c + 80);
+        ushort family = GetFamily(ClassID);
+        if (app == null)
+        {
+            olr(id, ClassID, pBody, app);
+            return;
+        }
+        Module1.ConObjSvr_ResetTimer((CConObjSvr*)((nint)app + 212), id);
+        Module1.ConObjSvr_StartTimer((CConObjSvr*)((nint)app + 212), id);
+        if (byPassID != null && family != 30)
+        {
+            SendPacket(k, byPassID, ClassID, pBody, Size, LinkEncryption((CLinkTable*)((nint)k + 64), byPassID));
+        }
+        else if (family == 28)
+        {
+            TrapObjSvr_Receive(id, ClassID, pBody, Size, app);
+        }
+        else if (family == 30)
+        {
+            WACPApp_ConnMessage(app, id, ClassID);
+        }
+        else
+        {
+            olr(id, ClassID, pBody, app);
+        }
+    }
+
+    // The interchange's keep-alive pass (muo): the app of its router looks at its links' timers.
+    public static unsafe void Interchange_KeepAlive(CInterchange* k)
+    {
+        CFmRouter* router = (CFmRouter*)*(int*)((nint)k + 56);
+        if (router != null && *(int*)((nint)router + 24) != 0)
+        {
+            WACPApp_KeepAlive((CWACPApp*)*(int*)((nint)router + 24));
         }
     }
 
@@ -590,7 +682,8 @@ internal partial class Module
         }
     }
 
-    // CMsgSvr::Send: the body it holds goes to pSourceID as ClassID through its link (+52).
+    // CMsgSvr::Send: the body it holds goes to pSourceID as ClassID through its link (+52),
+    // encrypted when its flag (+48, mzz) is set.
     public static unsafe byte MsgSvr_Send(CMsgSvr* k, sbyte* pSourceID, uint ClassID)
     {
         byte result = 0;
@@ -599,7 +692,7 @@ internal partial class Module
         {
             uint size = 0;
             byte* body = nab(k, &size);
-            result = SendPacket(pInterchange, pSourceID, ClassID, body, body != null ? size : 0u);
+            result = SendPacket(pInterchange, pSourceID, ClassID, body, body != null ? size : 0u, *(byte*)((nint)k + 48));
         }
         return result;
     }
@@ -610,7 +703,8 @@ internal partial class Module
     /// CFmRouter::SendMessage: the object server registered (mqz) for the family builds and sends
     /// the message; a family whose slot is empty goes to the observer (slot 3). The server's
     /// ProcessMessage is chosen by its class tag at +0, the family it serves; any other tag is an
-    /// observer, whose CMsgSvr at +8 sends the message as it is. Returns 0 with no server.
+    /// observer, whose CMsgSvr at +8 sends the message as it is, encrypted when bEncryptionOn is
+    /// set. Returns 0 with no server.
     /// </summary>
     public static unsafe byte mrb(CFmRouter* k, sbyte* pSourceID, ushort Family, byte Genus, byte Species, byte* pBuf, uint BufSize, byte bEncryptionOn)
     {
@@ -636,6 +730,7 @@ internal partial class Module
                     break;
                 default:
                     naa((CMsgSvr*)((nint)server + 8), pBuf, BufSize);
+                    mzz((CMsgSvr*)((nint)server + 8), pSourceID, bEncryptionOn);
                     result = MsgSvr_Send((CMsgSvr*)((nint)server + 8), pSourceID, MakeClassID(Family, Genus, Species));
                     break;
             }
@@ -683,7 +778,7 @@ internal partial class Module
     /// <summary>
     /// CTrapObjSvr::SendError: the error record, serialized by CErrSvr::SerializeToBytes (mjv, with
     /// its CRC), goes out as family 28, genus ErrorType, species Kind, through the link of the
-    /// server's CMsgSvr (+120).
+    /// server's CMsgSvr (+120); encrypted when the link has encryption on, as no flag comes this way.
     /// </summary>
     public static unsafe byte ojv(CTrapObjSvr* k, sbyte* pSourceID, CErrSvr* pErrSvr, byte Kind, byte ErrorType)
     {
@@ -697,10 +792,44 @@ internal partial class Module
             ovw((uint8QManager*)queueBytes, buf, size, 0);
             if (mjv(pErrSvr, (uint8QManager*)queueBytes) != 0)
             {
-                result = SendPacket(pInterchange, pSourceID, MakeClassID(28, ErrorType, Kind), buf, size);
+                result = SendPacket(pInterchange, pSourceID, MakeClassID(28, ErrorType, Kind), buf, size,
+                    LinkEncryption((CLinkTable*)((nint)pInterchange + 64), pSourceID));
             }
         }
         owk(0, buf);
+        return result;
+    }
+
+    // The encryption setting of the link of pSourceID in a link table (ConnArgs+62): the flag its
+    // sends carry. 0 for an unknown link.
+    public static unsafe byte LinkEncryption(CLinkTable* k, sbyte* pSourceID)
+    {
+        ConnArgs* c = mwm(k, pSourceID);
+        return c != null ? *(byte*)((nint)c + 62) : (byte)0;
+    }
+
+    /// <summary>
+    /// CTrapObjSvr, an error from a peer (Interchange_Deliver): a CErrSvr of its own (the trap
+    /// server's at +76 holds what the app sends) reads the error's wire form (mjr: the class ID of
+    /// the message in error, then the message: the error record, as SendError writes it, and any
+    /// data after it), and the host (olr) hears of the error with that message as its body. A
+    /// message whose wire form does not lie within Size, or does not read, goes to the host as it
+    /// came. Returns what the host returns.
+    /// </summary>
+    public static unsafe uint TrapObjSvr_Receive(sbyte* pSourceID, uint ClassID, byte* pBuf, uint Size, CWACPApp* pApp)
+    {
+        byte* errSvr = stackalloc byte[44];
+        uint result;
+        uint length = 0;
+        memset(errSvr, 0, 44u);
+        if (pBuf != null && Size >= 12u && ReadInt32(pBuf + 6) <= Size - 12u && mjr((CErrSvr*)errSvr, pBuf) != 0)
+        {
+            uint about = mjo((CErrSvr*)errSvr);
+            Trace((CFmRouter*)((nint)pApp + 484), "%s: error for %u/%u/%u\n", (int)pSourceID, GetFamily(about), GetGenus(about), GetSpecies(about));
+            pBuf = mjq((CErrSvr*)errSvr, &length);
+        }
+        result = olr(pSourceID, ClassID, pBuf, pApp);
+        mjp((CErrSvr*)errSvr, null, 0u);
         return result;
     }
 
@@ -730,7 +859,8 @@ internal partial class Module
         }
         if (*(int*)((nint)c + 76) == 0)
         {
-            *(int*)((nint)c + 76) = (int)owj(0, 1u, 48u);
+            CRNDZDStd* peer = (CRNDZDStd*)owj(0, 1u, 48u);
+            *(int*)((nint)c + 76) = (int)(peer != null ? CRNDZDStd_Construct(peer) : null);
         }
         if (*(int*)((nint)c + 76) == 0)
         {
@@ -785,6 +915,7 @@ internal partial class Module
         mqw((CFmRouter*)((nint)k + 484));
         mqy((CFmRouter*)((nint)k + 484), pTraceSvr, pTrapObjSvr, k);
         nqh((CRNDZStub*)((nint)k + 608), k);
+        CRNDZDStd_Construct((CRNDZDStd*)((nint)k + 612));
         npt((CRNDZDStd*)((nint)k + 612), pGUID, 16);
         return k;
     }
@@ -848,6 +979,87 @@ internal partial class Module
     }
 
     /// <summary>
+    /// CWACPApp, a connection message (family 30) from the peer of pSourceID (Interchange_Deliver),
+    /// once the host (olr) has heard of it. The options message (genus 8, the options as its
+    /// species) is taken on by a listening link (ConnArgs+0 clear) through the connection server's
+    /// SetOptions, not sent back, and is answered either way with genus 15 and the same species,
+    /// which the peer's keep-alive hears. The disconnect message (genus 1) takes the link's status
+    /// down (ols), which wakes the app's waiters: the link's owner then disconnects it (bgu), which
+    /// closes it and frees it (mvi, lpv, olx). A message from an unknown source changes nothing.
+    /// </summary>
+    public static unsafe void WACPApp_ConnMessage(CWACPApp* k, sbyte* pSourceID, uint ClassID)
+    {
+        CConObjSvr* conObjSvr = (CConObjSvr*)((nint)k + 212);
+        ConnArgs* c = mwm((CLinkTable*)*(int*)((nint)k + 16), pSourceID);
+        olr(pSourceID, ClassID, null, k);
+        if (c != null && GetGenus(ClassID) == 8)
+        {
+            if (*(sbyte*)c == 0)
+            {
+                lqn(conObjSvr, pSourceID, GetSpecies(ClassID), 0);
+            }
+            Module1.aqj(conObjSvr, pSourceID, (CMsgSvr*)((nint)conObjSvr + 32), 15, GetSpecies(ClassID), null, 0u);
+        }
+        else if (c != null && GetGenus(ClassID) == 1)
+        {
+            ols(k, pSourceID, 0);
+        }
+    }
+
+    /// <summary>
+    /// CWACPApp keep-alive pass over its links, run by the interchange's worker (muo) at least once
+    /// every KeepAliveTick ms. A link whose connection object (ConnArgs+72) keeps a timer (options
+    /// other than 1) that runs (ConnObj+4 clear), and whose peer has been silent for the poll count
+    /// (+8) in seconds since the timer started or the last poll (+20), is polled with the options
+    /// message (genus 8, the options as species, as SetOptions sends it); the polls are counted at
+    /// +24. When the retry count (+12) of polls has gone unanswered, the timer stops, the host hears
+    /// that the link is down (30/2/2, the link-down notice of 002's bhs) and the link's status goes
+    /// down (ols), for its owner to disconnect it, as after the peer's disconnect message. Whatever
+    /// the peer sends restarts the timer, which clears the count (Interchange_Deliver, StartTimer).
+    /// </summary>
+    public static unsafe void WACPApp_KeepAlive(CWACPApp* k)
+    {
+        CConObjSvr* conObjSvr = (CConObjSvr*)((nint)k + 212);
+        CWACPMutex* lockConObj = (CWACPMutex*)((nint)conObjSvr + 116);
+        CLinkTable* links = (CLinkTable*)*(int*)((nint)k + 16);
+        sbyte* id = stackalloc sbyte[32];
+        ushort seen = 0;
+        for (int i = 0; links != null && i < 65535 && seen < *(ushort*)links; i++)
+        {
+            bool down = false;
+            oms(lockConObj, uint.MaxValue);
+            ConnArgs* c = (ConnArgs*)*(int*)((nint)links + 4 + i * 4);
+            ConnObj* o = c != null ? (ConnObj*)*(int*)((nint)c + 72) : null;
+            int now = Module1.sys_time(null);
+            seen += (ushort)(c != null ? 1 : 0);
+            if (o != null && *(byte*)o != 1 && *(int*)((nint)o + 4) == 0 && now - *(int*)((nint)o + 20) >= *(int*)((nint)o + 8))
+            {
+                memset(id, 0, 32u);
+                memcpy(id, (sbyte*)((nint)c + 24), 31u);
+                if (*(int*)((nint)o + 24) >= *(int*)((nint)o + 12))
+                {
+                    Module1.ConObjSvr_ResetTimer(conObjSvr, id);
+                    down = true;
+                }
+                else
+                {
+                    *(int*)((nint)o + 24) += 1;
+                    *(int*)((nint)o + 20) = now;
+                    Trace((CFmRouter*)((nint)k + 484), "%s: keep-alive poll %d of %d\n", (int)id, *(int*)((nint)o + 24), *(int*)((nint)o + 12));
+                    Module1.aqj(conObjSvr, id, (CMsgSvr*)((nint)conObjSvr + 32), 8, *(byte*)o, null, 0u);
+                }
+            }
+            omt(lockConObj);
+            if (down)
+            {
+                Trace((CFmRouter*)((nint)k + 484), "%s: no answer to the keep-alive, link down\n", (int)id);
+                olr(id, MakeClassID(30, 2, 2), null, k);
+                ols(k, id, 0);
+            }
+        }
+    }
+
+    /// <summary>
     /// CWACPApp::~CWACPApp: wakes its waiters (olt), ends the rendezvous stub and the router,
     /// closes the connection server's mutex, closes and deletes its two events and frees its link
     /// table.
@@ -890,6 +1102,64 @@ internal partial class Module
             *(int*)k = 0;
         }
         *(sbyte*)((nint)k + 8) &= -2;
+    }
+
+    // CTraceSvr::Open: the trace file (+0) becomes pFileName, opened for appending, in place of one
+    // open before; 1 when open. File output also needs its flag (ojm).
+    public static unsafe byte TraceSvr_Open(CTraceSvr* k, sbyte* pFileName)
+    {
+        ojl(k);
+        byte* mode = stackalloc byte[2];
+        mode[0] = (byte)'a';
+        mode[1] = 0;
+        *(int*)k = (int)Module1.fopen(pFileName, (sbyte*)mode);
+        return (byte)(*(int*)k != 0 ? 1 : 0);
+    }
+
+    /// <summary>
+    /// CTraceSvr::Print: one trace line (a printf format and an MSVC va_list, as ojj takes them), led
+    /// by the seconds since the server started (+12), goes to the screen when flag bit 1 (+8) is
+    /// set, and to the trace file (+0), flushed, when bit 0 is set and the file is open.
+    /// </summary>
+    public static unsafe void TraceSvr_Print(CTraceSvr* k, sbyte* format, sbyte* vList)
+    {
+        byte flags = *(byte*)((nint)k + 8);
+        _iobuf* file = (_iobuf*)*(int*)k;
+        int* lead = stackalloc int[1];
+        byte* leadFormat = stackalloc byte[8];
+        lead[0] = Module1.sys_time(null) - *(int*)((nint)k + 12);
+        for (int i = 0; i < 7; i++)
+        {
+            leadFormat[i] = (byte)"[%4ds] "[i];
+        }
+        leadFormat[7] = 0;
+        if ((flags & 2) != 0)
+        {
+            ojj(null, (sbyte*)leadFormat, (sbyte*)lead);
+            ojj(null, format, vList);
+        }
+        if ((flags & 1) != 0 && file != null)
+        {
+            ojj(file, (sbyte*)leadFormat, (sbyte*)lead);
+            ojj(file, format, vList);
+            fflush(file);
+        }
+    }
+
+    // A trace line through the trace server of a router (+16), when one of its outputs is on: the
+    // format and the arguments (4 bytes each, pointers as int) go to TraceSvr_Print.
+    static unsafe void Trace(CFmRouter* pRouter, string format, params int[] args)
+    {
+        CTraceSvr* trace = pRouter != null ? (CTraceSvr*)*(int*)((nint)pRouter + 16) : null;
+        if (trace != null && (*(byte*)((nint)trace + 8) & 3) != 0)
+        {
+            System.IntPtr text = Marshal.StringToHGlobalAnsi(format);
+            fixed (int* vList = args)
+            {
+                TraceSvr_Print(trace, (sbyte*)text, (sbyte*)vList);
+            }
+            Marshal.FreeHGlobal(text);
+        }
     }
 }
 
@@ -1003,7 +1273,8 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// CVirtualStack Listen/Connect. The connection string is "TCP:host:port" or "UDP:host:port"
-    /// (host a dotted IPv4 address or a name); it also becomes the link's source ID (at most 31
+    /// (host a dotted IPv4 address or a name), or one of a link over a device (CommSvr_NewLink:
+    /// "COMn:baud", "USB", "VC:NAME"); it also becomes the link's source ID (at most 31
     /// characters), which is the device handle returned. The link (an 84-byte ConnArgs) gets an
     /// Ethernet comm server and is added through the app (mzj -> olv -> lqt -> muy -> mvh -> lpt);
     /// a connecting side then sends its rendezvous request (29/11/0 with the app's GUID). The call
@@ -1017,6 +1288,11 @@ internal unsafe partial class Module1
         if (ConnectionString == null || app == null)
         {
             return null;
+        }
+        ConnArgs* device = Module1.CommSvr_NewLink(ConnectionString, ConnType, bConnect);
+        if (device != null)
+        {
+            return VirtualStack_Join(t, Timeout, device, bConnect);
         }
         string[] fields = new string(ConnectionString).Split(':');
         ushort protocol = 0, port = 0;
@@ -1090,7 +1366,21 @@ internal unsafe partial class Module1
         {
             sockAddr[4 + i] = ip[i];
         }
+        return VirtualStack_Join(t, Timeout, c, bConnect);
+    }
 
+    /// <summary>
+    /// The rest of Listen/Connect, for a link of any kind: the link is added through the app, a
+    /// connecting side sends its rendezvous request, and the call waits for the link to come up;
+    /// otherwise the link is taken down again (or freed with its comm server when it was never
+    /// added) and the result is null.
+    /// </summary>
+    static void* VirtualStack_Join(CVirtualStack* t, uint Timeout, ConnArgs* c, byte bConnect)
+    {
+        CWACPApp* app = (CWACPApp*)*(int*)((byte*)t + 4);
+        sbyte* id = (sbyte*)((byte*)c + 24);
+        // The link takes the stack's encryption setting (+8) before it comes up.
+        *((sbyte*)c + 62) = *((sbyte*)t + 8);
         CWACPMutex* stackMutex = (CWACPMutex*)*(int*)((byte*)t + 24);
         bio(stackMutex, uint.MaxValue);
         if (Module.mzj((CMOMPBaseClass*)t, &c, 1) != 0 && bConnect != 0)
@@ -1127,8 +1417,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            Module.omr((CWACPMutex*)((byte*)eth + 96));
-            sys_free((tagMemoryPool)0, eth);
+            CommSvr_FreeServer((void*)*(int*)((byte*)c + 68));
             sys_free((tagMemoryPool)0, c);
         }
         return null;
@@ -1149,8 +1438,9 @@ internal unsafe partial class Module1
     /// <summary>
     /// CVirtualStack::Disconnect: the app tells the peer and drops the connection object (mzl ->
     /// olx -> ConObjSvr_Disconnect), the interchange closes the link (muy 2 -> mvi -> lpv), then the
-    /// link leaves the app's and the interchange's tables and is freed with its comm server.
-    /// Returns what the interchange returns, 0 for an unknown device.
+    /// link leaves the app's and the interchange's tables and is freed with its comm server and the
+    /// copy of the ID SetByPass joined it to (+80). Returns what the interchange returns (0 for a
+    /// link already down), 0 for an unknown device.
     /// </summary>
     internal static int bgu(CVirtualStack* t, void* hDevice)
     {
@@ -1170,14 +1460,13 @@ internal unsafe partial class Module1
                 bau((CLinkTable*)((byte*)pInterchange + 64), id);
             }
             bau((CLinkTable*)*(int*)((byte*)app + 16), id);
-            CEthCommSvr* eth = (CEthCommSvr*)*(int*)((byte*)c + 68);
-            if (eth != null)
+            if (*(int*)((byte*)c + 68) != 0)
             {
-                Module.omr((CWACPMutex*)((byte*)eth + 96));
-                sys_free((tagMemoryPool)0, eth);
+                CommSvr_FreeServer((void*)*(int*)((byte*)c + 68));
             }
             sys_free((tagMemoryPool)0, (void*)*(int*)((byte*)c + 64));
             sys_free((tagMemoryPool)0, (void*)*(int*)((byte*)c + 76));
+            sys_free((tagMemoryPool)0, (void*)*(int*)((byte*)c + 80));
             sys_free((tagMemoryPool)0, c);
         }
         bip(stackMutex);
@@ -1225,8 +1514,8 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// CBaseCommSvr open on arrival (the USB server that bft serves): makes, once, the input that
-    /// bfr reads: the mutex (+116), the semaphore (+100) and the byte queue (+120). Returns 1 when
-    /// made, 0 when the device was already open.
+    /// bfr reads: the mutex (+116), the semaphore (+100) and the byte queue (+120), and opens the
+    /// device on it (USBCommSvr_Open). Returns 1 when made, 0 when the device was already open.
     /// </summary>
     internal static byte ant(CBaseCommSvr* t)
     {
@@ -1242,6 +1531,7 @@ internal unsafe partial class Module1
                 *(int*)((byte*)t + 116) = (int)bim(mutex);
                 *(int*)((byte*)t + 100) = (int)biq(semaphore);
                 *(int*)((byte*)t + 120) = (int)Module.ovw(queue, data, 65536u, 0);
+                USBCommSvr_Open((CUSBCommSvr*)t);
                 result = 1;
             }
             else

@@ -10,7 +10,7 @@ namespace Win32
     /// Handles are small integers (multiples of 4, never 0 or -1) from one table, so they fit the
     /// 4-byte slots. Every waitable object is waited on with Monitor on the object itself.
     /// </summary>
-    internal static unsafe class Kernel32
+    internal static unsafe partial class Kernel32
     {
         public const uint WAIT_OBJECT_0 = 0, WAIT_TIMEOUT = 258, WAIT_FAILED = 0xFFFFFFFF, INFINITE = 0xFFFFFFFF;
         public const uint ERROR_INVALID_HANDLE = 6, ERROR_INVALID_PARAMETER = 87, ERROR_ALREADY_EXISTS = 183,
@@ -44,7 +44,7 @@ namespace Win32
 
         sealed class Port
         {
-            public readonly Queue<(uint bytes, uint key, nint ov)> Packets = new Queue<(uint, uint, nint)>();
+            public readonly Queue<(uint bytes, uint key, nint ov, uint error)> Packets = new Queue<(uint, uint, nint, uint)>();
             public readonly Dictionary<int, uint> Keys = new Dictionary<int, uint>();  // associated handle -> key
         }
 
@@ -198,8 +198,11 @@ namespace Win32
                 if (!handles.TryGetValue((int)h, out object o)) { lastError = ERROR_INVALID_HANDLE; return 0; }
                 handles.Remove((int)h);
                 if (!handles.ContainsValue(o))
+                {
                     foreach (var kv in names)
                         if (kv.Value == o) { names.Remove(kv.Key); break; }
+                    (o as File)?.Close();
+                }
                 return 1;
             }
         }
@@ -209,6 +212,8 @@ namespace Win32
         public static void Sleep(uint dwMilliseconds) => Thread.Sleep(dwMilliseconds == INFINITE ? Timeout.Infinite : (int)dwMilliseconds);
 
         public static int InterlockedDecrement(int* Addend) => Interlocked.Decrement(ref *Addend);
+
+        public static int InterlockedIncrement(int* Addend) => Interlocked.Increment(ref *Addend);
 
         // A completion port is made with FileHandle = INVALID_HANDLE_VALUE and no port; a later call
         // with the port associates FileHandle with it under CompletionKey and returns the port.
@@ -232,11 +237,12 @@ namespace Win32
         {
             var p = Get<Port>(CompletionPort);
             if (p == null) return 0;
-            lock (p) { p.Packets.Enqueue((dwNumberOfBytesTransferred, dwCompletionKey, (nint)lpOverlapped)); Monitor.PulseAll(p); }
+            lock (p) { p.Packets.Enqueue((dwNumberOfBytesTransferred, dwCompletionKey, (nint)lpOverlapped, 0u)); Monitor.PulseAll(p); }
             return 1;
         }
 
-        // On timeout it returns 0 with WAIT_TIMEOUT as the last error and *lpOverlapped null.
+        // On timeout it returns 0 with WAIT_TIMEOUT as the last error and *lpOverlapped null; a failed I/O
+        // is dequeued and returns 0 with its error as the last error.
         public static int GetQueuedCompletionStatus(void* CompletionPort, uint* lpNumberOfBytes, uint* lpCompletionKey, _OVERLAPPED** lpOverlapped, uint dwMilliseconds)
         {
             var p = Get<Port>(CompletionPort);
@@ -244,16 +250,25 @@ namespace Win32
             lock (p)
             {
                 if (!WaitUntil(p, () => p.Packets.Count != 0, dwMilliseconds)) { *lpOverlapped = null; lastError = WAIT_TIMEOUT; return 0; }
-                var (bytes, key, ov) = p.Packets.Dequeue();
+                var (bytes, key, ov, error) = p.Packets.Dequeue();
                 *lpNumberOfBytes = bytes;
                 *lpCompletionKey = key;
                 *lpOverlapped = (_OVERLAPPED*)ov;
+                if (error != 0) { lastError = error; return 0; }
                 return 1;
             }
         }
 
         [DllImport("libc", EntryPoint = "free")]
         static extern void free(void* p);
+
+        [DllImport("libc", EntryPoint = "malloc")]
+        static extern void* malloc(uint size);
+
+        [DllImport("libc", EntryPoint = "calloc")]
+        static extern void* calloc(uint count, uint size);
+
+        public const uint HEAP_ZERO_MEMORY = 8;
 
         // The process heap is the C runtime heap.
         public static void* GetProcessHeap()
@@ -263,6 +278,12 @@ namespace Win32
                 if (processHeap == 0) processHeap = (int)NewHandle(new Heap());
                 return (void*)processHeap;
             }
+        }
+
+        public static void* HeapAlloc(void* hHeap, uint dwFlags, uint dwBytes)
+        {
+            if (Get<Heap>(hHeap) == null) return null;
+            return (dwFlags & HEAP_ZERO_MEMORY) != 0 ? calloc(1, dwBytes) : malloc(dwBytes);
         }
 
         public static int HeapFree(void* hHeap, uint dwFlags, void* lpMem)

@@ -7,6 +7,7 @@ namespace Tests
 	using System.Diagnostics;
 	using System.IO;
 	using System.Net;
+	using System.Net.NetworkInformation;
 	using System.Net.Sockets;
 	using System.Runtime.InteropServices;
 	using System.Threading;
@@ -458,26 +459,11 @@ namespace Tests
 				process.Dispose();
 			}
 
+			// Read from the machine's listeners: a probe that binds the port could take it from the device.
 			static bool Taken(bool udp, int port)
 			{
-				try
-				{
-					if (udp)
-					{
-						new UdpClient(new IPEndPoint(IPAddress.Loopback, port)).Close();
-					}
-					else
-					{
-						TcpListener listener = new TcpListener(IPAddress.Loopback, port);
-						listener.Start();
-						listener.Stop();
-					}
-					return false;
-				}
-				catch (SocketException)
-				{
-					return true;
-				}
+				IPGlobalProperties machine = IPGlobalProperties.GetIPGlobalProperties();
+				return Array.Exists(udp ? machine.GetActiveUdpListeners() : machine.GetActiveTcpListeners(), e => e.Port == port);
 			}
 		}
 	}

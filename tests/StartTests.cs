@@ -80,6 +80,41 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheEndOfALinkComesAfterTheFramesItsReaderQueuedBefore()
+		{
+			Module.DMOIBInitialize();
+			CVirtualStack* stack = Module.BuildStack();
+			CWACPApp* app = (CWACPApp*)*(int*)((byte*)stack + 4);
+			CInterchange* interchange = (CInterchange*)*(int*)((byte*)stack + 12);
+			ConnArgs* link = (ConnArgs*)Module.owj(0, 1u, 84u);
+			sbyte* id = (sbyte*)((byte*)link + 24);
+			id[0] = (sbyte)'L';
+			*((sbyte*)link + 60) = 1;
+			int statusAtReading = -1;
+			Module.olrHost = (pSourceID, ClassID, pBuf, pApp) => { statusAtReading = *((sbyte*)link + 60); return 1; };
+			Module.mwj((CLinkTable*)*(int*)((byte*)app + 16), link);
+			Module.mwj((CLinkTable*)((byte*)interchange + 64), link);
+			try
+			{
+				uint size;
+				byte* reading = Frame(0x050500u, &size);
+				// The peer's last reading, then its close, as a link's reader hands them on.
+				Assert.Equal(1, Module.PutPacket(interchange, id, reading, size));
+				Assert.Equal(1, Module.PutPacket(interchange, id, null, 0u));
+				Assert.True(Eventually(() => *((sbyte*)link + 60) == 0));
+				Module.owk(0, reading);
+			}
+			finally
+			{
+				Module1.bau((CLinkTable*)*(int*)((byte*)app + 16), id);
+				Module.Stop(stack, null);
+				Module.owk(0, link);
+				Module.olrHost = null;
+			}
+			Assert.Equal(1, statusAtReading);
+		}
+
+		[Fact]
 		public void AFamilyWithNoServerOfItsOwnGoesToTheObserver()
 		{
 			string connection = "TCP:127.0.0.1:" + FreePort();

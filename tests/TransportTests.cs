@@ -7,6 +7,7 @@ namespace Tests
 	using System.Diagnostics;
 	using System.IO;
 	using System.Net;
+	using System.Net.NetworkInformation;
 	using System.Net.Sockets;
 	using System.Runtime.InteropServices;
 	using System.Threading;
@@ -152,23 +153,11 @@ namespace Tests
 			return port;
 		}
 
-		// True when something on this machine has the loopback port (a bind to it fails).
+		// True when something on this machine listens on the port (read from its listeners: a probe
+		// that binds the port could take it from the device).
 		static bool Taken(int port)
 		{
-			Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-			try
-			{
-				s.Bind(new IPEndPoint(IPAddress.Loopback, port));
-				return false;
-			}
-			catch (SocketException)
-			{
-				return true;
-			}
-			finally
-			{
-				s.Close();
-			}
+			return Array.Exists(IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners(), e => e.Port == port);
 		}
 
 		/// <summary>

@@ -300,15 +300,12 @@ internal unsafe partial class Module1
     }
 
     // The device end of an open link is gone: the app hears of it through its rendezvous stub (nqm,
-    // connection type 0), as from an Ethernet link's reader.
+    // connection type 0) after the frames that came before, as from an Ethernet link's reader.
     static void CommSvr_DeviceGone(CCommSvr* k, ConnArgs* c)
     {
-        CInterchange* pInterchange = (CInterchange*)*(int*)((byte*)k + 4);
-        CFmRouter* router = (CFmRouter*)*(int*)((byte*)pInterchange + 56);
-        CWACPApp* app = router != null ? (CWACPApp*)*(int*)((byte*)router + 24) : null;
-        if (*(sbyte*)((byte*)c + 61) == 1 && app != null)
+        if (*(sbyte*)((byte*)c + 61) == 1)
         {
-            Module.nqm((CRNDZStub*)((byte*)app + 608), (sbyte*)((byte*)c + 24), 0, null);
+            Module.PutPacket((CInterchange*)*(int*)((byte*)k + 4), (sbyte*)((byte*)c + 24), null, 0u);
         }
     }
 

@@ -237,7 +237,7 @@ internal partial class Module
     /// CCommSvr reader, one thread a link: carries each frame that arrives to the interchange
     /// (PutPacket). A TCP listener first accepts its peer. A UDP listener answers the address of
     /// the last datagram. When the peer ends the link (not lpv), the app hears of it through its
-    /// rendezvous stub (nqm, connection type 0).
+    /// rendezvous stub (nqm, connection type 0), after the frames that came before (PutPacket).
     /// </summary>
     static unsafe void CommSvr_Read(CCommSvr* k, ConnArgs* c)
     {
@@ -304,12 +304,7 @@ internal partial class Module
         }
         if (*(sbyte*)((nint)c + 61) == 1)
         {
-            CFmRouter* router = (CFmRouter*)*(int*)((nint)pInterchange + 56);
-            CWACPApp* app = router != null ? (CWACPApp*)*(int*)((nint)router + 24) : null;
-            if (app != null)
-            {
-                nqm((CRNDZStub*)((nint)app + 608), (sbyte*)((nint)c + 24), 0, null);
-            }
+            PutPacket(pInterchange, (sbyte*)((nint)c + 24), null, 0u);
         }
     }
 
@@ -340,12 +335,22 @@ internal partial class Module
     /// <summary>
     /// CInterchange input: queues a frame that a link's reader received, after its ID (32 bytes),
     /// and wakes the worker. Only a whole frame (its length field equal to Size) is taken; a frame
-    /// that does not fit is dropped. Returns 1 when queued.
+    /// that does not fit is dropped. No frame is the end of the link its reader found: it goes as a
+    /// bare 9-byte header, which the worker hands on after the frames before it (muz). Returns 1
+    /// when queued.
     /// </summary>
     public static unsafe byte PutPacket(CInterchange* k, sbyte* pSourceID, byte* pFrame, uint Size)
     {
         byte result = 0;
-        if (pFrame != null && Size >= 11u && ReadInt32(pFrame + 3) == Size)
+        byte* end = stackalloc byte[9];
+        if (pFrame == null)
+        {
+            memset(end, 0, 9u);
+            WriteInt32(end + 3, 9u);
+            pFrame = end;
+            Size = 9u;
+        }
+        if ((Size >= 11u || pFrame == end) && ReadInt32(pFrame + 3) == Size)
         {
             byte* id = stackalloc byte[32];
             memset(id, 0, 32u);
@@ -415,7 +420,7 @@ internal partial class Module
     /// length and its CRC, finds the link of its ID and hands the message to the router's app:
     /// family 29 to the rendezvous callback olo, every other family to the host (olr), its body
     /// decrypted first on a link with encryption on. A frame that fails a check or has no link is
-    /// dropped.
+    /// dropped. A bare header is the end of a link (PutPacket), handed on in its place in the queue.
     /// </summary>
     public static unsafe void muz(CInterchange* k)
     {
@@ -476,6 +481,17 @@ internal partial class Module
                     {
                         Interchange_Deliver(k, c, classID, body, size - 15u, (CWACPApp*)app);
                     }
+                }
+            }
+            else if (frame != null && size == 9u)
+            {
+                // The end of a link (PutPacket with no frame): the app hears of it through its
+                // rendezvous stub (nqm, connection type 0).
+                CFmRouter* router = (CFmRouter*)*(int*)((nint)k + 56);
+                CWACPApp* app = router != null ? (CWACPApp*)*(int*)((nint)router + 24) : null;
+                if (app != null)
+                {
+                    nqm((CRNDZStub*)((nint)app + 608), (sbyte*)id, 0, null);
                 }
             }
             owk(0, frame);
@@ -1119,7 +1135,8 @@ internal partial class Module
     /// <summary>
     /// CTraceSvr::Print: one trace line (a printf format and an MSVC va_list, as ojj takes them), led
     /// by the seconds since the server started (+12), goes to the screen when flag bit 1 (+8) is
-    /// set, and to the trace file (+0), flushed, when bit 0 is set and the file is open.
+    /// set, and to the trace file (+0), flushed, when bit 0 is set and the file is open. The lead and
+    /// the line go out together: the worker, the links' readers and the callers' sends trace at once.
     /// </summary>
     public static unsafe void TraceSvr_Print(CTraceSvr* k, sbyte* format, sbyte* vList)
     {
@@ -1133,18 +1150,24 @@ internal partial class Module
             leadFormat[i] = (byte)"[%4ds] "[i];
         }
         leadFormat[7] = 0;
-        if ((flags & 2) != 0)
+        lock (traceGate)
         {
-            ojj(null, (sbyte*)leadFormat, (sbyte*)lead);
-            ojj(null, format, vList);
-        }
-        if ((flags & 1) != 0 && file != null)
-        {
-            ojj(file, (sbyte*)leadFormat, (sbyte*)lead);
-            ojj(file, format, vList);
-            fflush(file);
+            if ((flags & 2) != 0)
+            {
+                ojj(null, (sbyte*)leadFormat, (sbyte*)lead);
+                ojj(null, format, vList);
+            }
+            if ((flags & 1) != 0 && file != null)
+            {
+                ojj(file, (sbyte*)leadFormat, (sbyte*)lead);
+                ojj(file, format, vList);
+                fflush(file);
+            }
         }
     }
+
+    // The lock of TraceSvr_Print's lines.
+    static readonly object traceGate = new object();
 
     // A trace line through the trace server of a router (+16), when one of its outputs is on: the
     // format and the arguments (4 bytes each, pointers as int) go to TraceSvr_Print.

@@ -4,12 +4,12 @@ namespace Tests
 {
 	using System;
 	using System.Collections.Generic;
-	using System.Diagnostics;
 	using System.IO;
 	using System.Net;
 	using System.Net.Sockets;
 	using System.Threading;
 	using Xunit;
+	using static Loopback;
 
 	/// <summary>
 	/// The program's start with encryption on, and the device stand-in (its own process) with
@@ -28,8 +28,9 @@ namespace Tests
 			StringWriter shown = new StringWriter();
 			byte[] key = new byte[16];
 			Relay relay;
-			using (DeviceRun device = new DeviceRun("121/79/94/66"))
-			using (relay = new Relay(device.Port))
+			int port = FreePort();
+			using (DeviceRun device = new DeviceRun(true, "TCP:127.0.0.1:" + port, "121/79/94/66"))
+			using (relay = new Relay(port))
 			{
 				Console.SetOut(TextWriter.Synchronized(shown));
 				try
@@ -72,8 +73,9 @@ namespace Tests
 				body[i] = (byte)(i + 1);
 			}
 			Relay relay;
-			using (DeviceRun device = new DeviceRun())
-			using (relay = new Relay(device.Port))
+			int port = FreePort();
+			using (DeviceRun device = new DeviceRun(true, "TCP:127.0.0.1:" + port))
+			using (relay = new Relay(port))
 			{
 				void* hDevice;
 				CVirtualStack* stack = Module.Start("TCP:127.0.0.1:" + relay.Port, out hDevice, 1);
@@ -89,7 +91,7 @@ namespace Tests
 						// A family no server is registered for: the observer sends it.
 						Assert.Equal(1, Module.oly(app, (sbyte*)hDevice, 6, 5, 0, b, 20u, 1));
 					}
-					Assert.True(device.WaitFor("family 6 genus 5 species 0"));
+					Assert.True(device.WaitFor("TCP:127.0.0.1:" + port + ": family 6 genus 5 species 0"));
 				}
 				finally
 				{
@@ -156,65 +158,6 @@ namespace Tests
 			return -1;
 		}
 
-		static bool Eventually(Func<bool> condition)
-		{
-			for (int i = 0; i < 100 && !condition(); i++)
-			{
-				Thread.Sleep(50);
-			}
-			return condition();
-		}
-
-		static int FreePort()
-		{
-			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
-			return port;
-		}
-
-		/// <summary>
-		/// The device stand-in with encryption on, as its own process under the runtime that runs
-		/// the tests, listening on a free loopback port; it stops when its input ends.
-		/// </summary>
-		sealed class DeviceRun : IDisposable
-		{
-			public readonly int Port = FreePort();
-			readonly Process process;
-			readonly List<string> lines = new List<string>();
-
-			public DeviceRun(params string[] readings)
-			{
-				string device = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.exe");
-				ProcessStartInfo start = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName,
-					"\"" + device + "\" -encrypt TCP:127.0.0.1:" + Port + " " + string.Join(" ", readings));
-				start.UseShellExecute = false;
-				start.RedirectStandardInput = true;
-				start.RedirectStandardOutput = true;
-				process = Process.Start(start);
-				process.OutputDataReceived += (sender, e) => { if (e.Data != null) { lock (lines) { lines.Add(e.Data); } } };
-				process.BeginOutputReadLine();
-				Assert.True(WaitFor("listening"));
-			}
-
-			// A line the device printed after its connection string.
-			public bool WaitFor(string line)
-			{
-				string whole = "TCP:127.0.0.1:" + Port + ": " + line;
-				return Eventually(() => { lock (lines) { return lines.Contains(whole); } });
-			}
-
-			public void Dispose()
-			{
-				process.StandardInput.Close();
-				if (!process.WaitForExit(10000))
-				{
-					process.Kill();
-				}
-				process.Dispose();
-			}
-		}
 
 		/// <summary>
 		/// The wire: takes the program's connection on a free loopback port, connects it to the

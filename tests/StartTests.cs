@@ -3,13 +3,13 @@ namespace Tests
 {
 	using System;
 	using System.Collections.Generic;
-	using System.Diagnostics;
 	using System.IO;
 	using System.Net;
 	using System.Net.Sockets;
 	using System.Runtime.InteropServices;
 	using System.Threading;
 	using Xunit;
+	using static Loopback;
 
 	/// <summary>
 	/// The program's start (Main's Start and BuildStack) with the device stand-in (stubs/Device, run
@@ -201,61 +201,5 @@ namespace Tests
 			}
 		}
 
-		static bool Eventually(Func<bool> condition)
-		{
-			for (int i = 0; i < 100 && !condition(); i++)
-			{
-				Thread.Sleep(50);
-			}
-			return condition();
-		}
-
-		static int FreePort()
-		{
-			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
-			return port;
-		}
-
-		/// <summary>
-		/// The device stand-in as its own process, under the runtime that runs the tests; it stops
-		/// when its input ends.
-		/// </summary>
-		sealed class DeviceRun : IDisposable
-		{
-			readonly Process process;
-			readonly List<string> lines = new List<string>();
-
-			public DeviceRun(string connection, params string[] readings)
-			{
-				string device = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.exe");
-				ProcessStartInfo start = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName,
-					"\"" + device + "\" " + connection + " " + string.Join(" ", readings));
-				start.UseShellExecute = false;
-				start.RedirectStandardInput = true;
-				start.RedirectStandardOutput = true;
-				process = Process.Start(start);
-				process.OutputDataReceived += (sender, e) => { if (e.Data != null) { lock (lines) { lines.Add(e.Data); } } };
-				process.BeginOutputReadLine();
-				Assert.True(WaitFor(connection + ": listening"));
-			}
-
-			public bool WaitFor(string line)
-			{
-				return Eventually(() => { lock (lines) { return lines.Contains(line); } });
-			}
-
-			public void Dispose()
-			{
-				process.StandardInput.Close();
-				if (!process.WaitForExit(10000))
-				{
-					process.Kill();
-				}
-				process.Dispose();
-			}
-		}
 	}
 }

@@ -4,14 +4,13 @@ namespace Tests
 {
 	using System;
 	using System.Collections.Generic;
-	using System.Diagnostics;
 	using System.IO;
 	using System.Net;
-	using System.Net.NetworkInformation;
 	using System.Net.Sockets;
 	using System.Runtime.InteropServices;
 	using System.Threading;
 	using Xunit;
+	using static Loopback;
 
 	/// <summary>
 	/// The program's start over each device kind with the device stand-in (stubs/Device, its own
@@ -34,7 +33,7 @@ namespace Tests
 			using (DeviceRun device = new DeviceRun(connection, "121/79/94/66"))
 			{
 				// The device's end of the wire is there once its port is taken.
-				Assert.True(Eventually(() => Taken(port)));
+				Assert.True(Eventually(() => Taken(false, port)));
 				Console.SetOut(TextWriter.Synchronized(shown));
 				try
 				{
@@ -135,63 +134,6 @@ namespace Tests
 			}
 		}
 
-		static bool Eventually(Func<bool> condition)
-		{
-			for (int i = 0; i < 100 && !condition(); i++)
-			{
-				Thread.Sleep(50);
-			}
-			return condition();
-		}
 
-		static int FreePort()
-		{
-			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
-			return port;
-		}
-
-		// True when something on this machine listens on the port (read from its listeners: a probe
-		// that binds the port could take it from the device).
-		static bool Taken(int port)
-		{
-			return Array.Exists(IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners(), e => e.Port == port);
-		}
-
-		/// <summary>
-		/// The device stand-in as its own process, under the runtime that runs the tests, with this
-		/// process's environment; it stops when its input ends.
-		/// </summary>
-		sealed class DeviceRun : IDisposable
-		{
-			readonly Process process;
-			readonly List<string> lines = new List<string>();
-
-			public DeviceRun(string connection, params string[] readings)
-			{
-				string device = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.exe");
-				ProcessStartInfo start = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName,
-					"\"" + device + "\" " + connection + " " + string.Join(" ", readings));
-				start.UseShellExecute = false;
-				start.RedirectStandardInput = true;
-				start.RedirectStandardOutput = true;
-				process = Process.Start(start);
-				process.OutputDataReceived += (sender, e) => { if (e.Data != null) { lock (lines) { lines.Add(e.Data); } } };
-				process.BeginOutputReadLine();
-				Assert.True(Eventually(() => { lock (lines) { return lines.Contains(connection + ": listening"); } }));
-			}
-
-			public void Dispose()
-			{
-				process.StandardInput.Close();
-				if (!process.WaitForExit(10000))
-				{
-					process.Kill();
-				}
-				process.Dispose();
-			}
-		}
 	}
 }

@@ -104,6 +104,31 @@ internal unsafe partial class Module1
     // ---------------------------------------------------------------- links over a device
 
     /// <summary>
+    /// The 84-byte ConnArgs of a link (+0 bConnect, +12 stack type, +18 port, +24 ID: the
+    /// connection string, at most 31 characters) with a zeroed comm server of ServerSize bytes at
+    /// +68, its class tag at its +0. Null when either allocation fails.
+    /// </summary>
+    internal static ConnArgs* CommSvr_AllocLink(sbyte* ConnectionString, STACK_TYPE ConnType, byte bConnect, ushort Port, uint ServerSize, int Tag)
+    {
+        ConnArgs* c = (ConnArgs*)sys_calloc((tagMemoryPool)0, 84u, 1u);
+        void* server = sys_calloc((tagMemoryPool)0, ServerSize, 1u);
+        if (c == null || server == null)
+        {
+            sys_free((tagMemoryPool)0, c);
+            sys_free((tagMemoryPool)0, server);
+            return null;
+        }
+        uint length = Module.strlen(ConnectionString);
+        Module.memcpy((byte*)c + 24, ConnectionString, length < 31u ? length : 31u);
+        *(sbyte*)c = (sbyte)bConnect;
+        *(int*)((byte*)c + 12) = (int)ConnType;
+        *(ushort*)((byte*)c + 18) = Port;
+        *(int*)((byte*)c + 68) = (int)server;
+        *(int*)server = Tag;
+        return c;
+    }
+
+    /// <summary>
     /// A link for a connection string of a device kind, not yet open: the 84-byte ConnArgs (+0
     /// bConnect, +12 stack type, +18 port, +24 ID, +68 comm server) with its comm server. Null for
     /// any other string.
@@ -133,22 +158,13 @@ internal unsafe partial class Module1
             return null;
         }
         uint size = tag == CommSvrClassCSerialCommSvr ? 428u : tag == CommSvrClassCUSBCommSvr ? 124u : 84u;
-        ConnArgs* c = (ConnArgs*)sys_calloc((tagMemoryPool)0, 84u, 1u);
-        void* server = sys_calloc((tagMemoryPool)0, size, 1u);
-        if (c == null || server == null)
+        ConnArgs* c = CommSvr_AllocLink(ConnectionString, ConnType, bConnect, number, size, tag);
+        if (c == null)
         {
-            sys_free((tagMemoryPool)0, c);
-            sys_free((tagMemoryPool)0, server);
             return null;
         }
         sbyte* id = (sbyte*)((byte*)c + 24);
-        uint length = Module.strlen(ConnectionString);
-        Module.memcpy(id, ConnectionString, length < 31u ? length : 31u);
-        *(sbyte*)c = (sbyte)bConnect;
-        *(int*)((byte*)c + 12) = (int)ConnType;
-        *(ushort*)((byte*)c + 18) = number;
-        *(int*)((byte*)c + 68) = (int)server;
-        *(int*)server = tag;
+        void* server = (void*)*(int*)((byte*)c + 68);
         if (tag == CommSvrClassCSerialCommSvr)
         {
             // The address record: baud rate, -, ID, stack type.

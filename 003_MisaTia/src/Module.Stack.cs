@@ -1352,22 +1352,13 @@ internal unsafe partial class Module1
         {
             return null;
         }
-        ConnArgs* c = (ConnArgs*)sys_calloc((tagMemoryPool)0, 84u, 1u);
-        CEthCommSvr* eth = (CEthCommSvr*)sys_calloc((tagMemoryPool)0, 100u, 1u);
-        if (c == null || eth == null)
+        ConnArgs* c = CommSvr_AllocLink(ConnectionString, ConnType, bConnect, port, 100u, Module.CommSvrClassCEthCommSvr);
+        if (c == null)
         {
-            sys_free((tagMemoryPool)0, c);
-            sys_free((tagMemoryPool)0, eth);
             return null;
         }
         sbyte* id = (sbyte*)((byte*)c + 24);
-        uint length = Module.strlen(ConnectionString);
-        Module.memcpy(id, ConnectionString, length < 31u ? length : 31u);
-        *(sbyte*)c = (sbyte)bConnect;
-        *(int*)((byte*)c + 12) = (int)ConnType;
-        *(ushort*)((byte*)c + 18) = port;
-        *(int*)((byte*)c + 68) = (int)eth;
-        *(int*)eth = Module.CommSvrClassCEthCommSvr;
+        CEthCommSvr* eth = (CEthCommSvr*)*(int*)((byte*)c + 68);
         Module.mke(eth, id);
         Module.mkl(eth, protocol);
         if (bConnect != 0)

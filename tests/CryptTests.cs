@@ -1,4 +1,4 @@
-// Encrypted messages on the wire (issue 8). The usings stand inside the namespace, beside the
+// Encrypted messages on the wire. The usings stand inside the namespace, beside the
 // program's global structs.
 namespace Tests
 {

@@ -1,4 +1,4 @@
-// The program's data layer (issue 3), through MisaTia's own functions. The usings stand inside the
+// The program's data layer, through MisaTia's own functions. The usings stand inside the
 // namespace because the program declares its structs (CNIBPDStd, CError, ...) in the global namespace.
 namespace Tests
 {

@@ -1,4 +1,4 @@
-// Keep-alive, disconnect, errors, bypass, GUID and trace: the stack's C API (issue 6). The usings
+// Keep-alive, disconnect, errors, bypass, GUID and trace: the stack's C API. The usings
 // stand inside the namespace, beside the program's global structs.
 namespace Tests
 {

@@ -1,4 +1,4 @@
-// The links over a device (issue 7): serial port, USB device and remote-desktop virtual channel, with
+// The links over a device: serial port, USB device and remote-desktop virtual channel, with
 // the completion port. The usings stand inside the namespace, beside the program's global structs.
 namespace Tests
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// 002 names that are another name's twin (names.md verdict a): each forwards to its counterpart.
+/// 002 names that are another name's twin: each forwards to its counterpart.
 /// Where 003 holds the same method, the 003 function is the one that runs (its layouts are the
 /// program's); 002-only classes (CConObjSvr, FindMemberData/FindOffsetData) keep 002's body.
 /// </summary>

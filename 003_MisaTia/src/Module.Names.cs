@@ -1,5 +1,5 @@
 /// <summary>
-/// 003 names that are another name's twin (names.md verdict a): each forwards to its counterpart.
+/// 003 names that are another name's twin: each forwards to its counterpart.
 /// The overloads for int slots serve callers that keep pointers in 4-byte ints.
 /// </summary>
 internal partial class Module

@@ -1187,7 +1187,7 @@ internal partial class Module
 }
 
 /// <summary>
-/// 002's names of the same functions (names.md verdict b), and the 002-only ones: the link table's
+/// 002's names of 003's functions, each forwarding to it, and the 002-only ones: the link table's
 /// SetAt and Remove, the connection server's send, CVirtualStack's Listen/Connect/Disconnect/
 /// GetKeepAlive, the USB arrival path and the thread start. They run on 003's layouts.
 /// </summary>

@@ -1,11 +1,12 @@
 // Types.cs -- the struct, enum and typedef declarations that 002_part/src (Module1) and
 // 003_MisaTia/src (Module, MisaTia/*) use but never define.
+// Line numbers cited in this file (file:line) are those of the project's first commit.
 // Offsets/sizes are those of the 32-bit native program. Pointer-typed fields are 8 bytes on x64,
 // so layouts with pointer fields (and every `(int)ptr` in the code) are only faithful when the
 // project is built with <PlatformTarget>x86</PlatformTarget>.
 // Where 002 and 003 disagree (they come from two builds: DtData is 12 bytes in 002 and 32 bytes
-// in 003), Size is the larger of the two; see types.md.
-global using STACKTYPE = STACK_TYPE;      // same enum under its typedef name (see types.md)
+// in 003), Size is the larger of the two.
+global using STACKTYPE = STACK_TYPE;      // same enum under its typedef name
 global using CWACPAppList = CLinkTable;    // baw(CLinkTable*) is called with (CWACPAppList*) (002 module1.5.cs:397..530)
 using System;
 using System.Runtime.InteropServices;
@@ -30,7 +31,7 @@ public enum STACK_TYPE : int { None = 0 }
 public enum CONNCFGtypSPECIES : int { None = 0, Species1 = 1 }
 
 /// <summary>Family numbers: 28/29/30 are the only ones routed (003 Module.4.cs:793-803, 002 Module1.2.cs:495,
-/// Module1.4.cs:268). Mapping of names to numbers inferred, see types.md.</summary>
+/// Module1.4.cs:268). Mapping of names to numbers inferred.</summary>
 public enum typFAMILY : int { COVERTCAST = 28, DDSRNDZFACTORY = 29, TRANSPORT = 30 }
 
 /// <summary>Index of the int slot in CFmRouter (002 Module1.4.cs:276 `((int*)t)[(int)ObjSvrPointer]`); 4 slots

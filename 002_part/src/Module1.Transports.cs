@@ -129,6 +129,26 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
+    /// Waits for the link's reader thread (its handle at ConnArgs +4), unless it is the caller, and
+    /// frees the handle.
+    /// </summary>
+    internal static void CommSvr_JoinReader(ConnArgs* c)
+    {
+        int h = *(int*)((byte*)c + 4);
+        if (h != 0)
+        {
+            GCHandle g = GCHandle.FromIntPtr((System.IntPtr)h);
+            Thread reader = (Thread)g.Target;
+            if (reader != Thread.CurrentThread)
+            {
+                reader.Join();
+            }
+            g.Free();
+            *(int*)((byte*)c + 4) = 0;
+        }
+    }
+
+    /// <summary>
     /// A link for a connection string of a device kind, not yet open: the 84-byte ConnArgs (+0
     /// bConnect, +12 stack type, +18 port, +24 ID, +68 comm server) with its comm server. Null for
     /// any other string.
@@ -568,18 +588,7 @@ internal unsafe partial class Module1
         {
             bis((CWACPSemaphore*)*(int*)((byte*)t + 100));
         }
-        int h = *(int*)((byte*)c + 4);
-        if (h != 0)
-        {
-            GCHandle g = GCHandle.FromIntPtr((System.IntPtr)h);
-            Thread reader = (Thread)g.Target;
-            if (reader != Thread.CurrentThread)
-            {
-                reader.Join();
-            }
-            g.Free();
-            *(int*)((byte*)c + 4) = 0;
-        }
+        CommSvr_JoinReader(c);
         return 1;
     }
 

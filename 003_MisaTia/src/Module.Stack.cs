@@ -173,18 +173,7 @@ internal partial class Module
                 shutdown(*(int*)((nint)eth + 52), 2);
             }
             omt(lockEth);
-            int h = *(int*)((nint)c + 4);
-            if (h != 0)
-            {
-                GCHandle g = GCHandle.FromIntPtr((System.IntPtr)h);
-                Thread reader = (Thread)g.Target;
-                if (reader != Thread.CurrentThread)
-                {
-                    reader.Join();
-                }
-                g.Free();
-                *(int*)((nint)c + 4) = 0;
-            }
+            Module1.CommSvr_JoinReader(c);
             oms(lockEth, uint.MaxValue);
             if (*(int*)((nint)eth + 52) != -1)
             {

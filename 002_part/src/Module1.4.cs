@@ -62,7 +62,7 @@ internal unsafe partial class Module1 {
     if (Shift > 0u) {
       uint Mask = 4294967294u << ((int)Shift - 1);
       uint WorkLow = pBuffer[0];
-      pBuffer[1] = ((WorkLow & Mask) >> (32 - (int)Shift)) & ~Mask | (pBuffer[1] << (int)Shift) & Mask;
+      pBuffer[1] = (WorkLow >> (32 - (int)Shift)) & ~Mask | (pBuffer[1] << (int)Shift) & Mask;
       pBuffer[0] = WorkLow << (int)Shift;
     }
   }
@@ -76,7 +76,7 @@ internal unsafe partial class Module1 {
       uint Mask = (uint)(int.MaxValue >> ((int)Shift - 1));
       uint WorkHigh = pBuffer[1];
       uint NotMask = ~Mask;
-      pBuffer[0] = ((WorkHigh & Mask) << (32 - (int)Shift)) & NotMask | (pBuffer[0] >> (int)Shift) & Mask;
+      pBuffer[0] = (WorkHigh << (32 - (int)Shift)) & NotMask | (pBuffer[0] >> (int)Shift) & Mask;
       if ((WorkHigh & 2147483648u) != 0u) {
         pBuffer[1] = (WorkHigh >> (int)Shift) | NotMask;
       } else {

@@ -6,9 +6,8 @@ internal partial class Module1 {
 	/// </summary>
 	internal unsafe static sbyte* wcstostr(sbyte* dest, ushort* src, uint size){
 		if (src != null && dest != null) {
-			// The index is ushort, so a size above 65535 wraps the index back to 0 and the loop
-			// never ends.
-			ushort index = (ushort)0;
+			// The index is uint, so it covers the full range of size.
+			uint index = 0U;
 			if (0U < size) {
 				do {
 					int converted;
@@ -19,7 +18,7 @@ internal partial class Module1 {
 						converted = (sbyte)wide;
 					}
 					*(sbyte*)(index + (nint)dest) = (sbyte)converted;
-					index = unchecked((ushort)(index + 1U));
+					index = index + 1U;
 				} while (index < size);
 			}
 			return dest;

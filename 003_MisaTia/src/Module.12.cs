@@ -1040,5 +1040,12 @@ internal unsafe partial class Module
 	{
 		Module.owe(QMgr, *(ushort*)((IntPtr)k + 38));
 		Module.owe(QMgr, *(byte*)((IntPtr)k + 40));
+		ushort len = *(ushort*)((IntPtr)k + 36);
+		byte* p = (byte*)(*(int*)((IntPtr)k + 32));
+		Module.owe(QMgr, len);
+		for (int i = 0; i < (int)len; i++)
+		{
+			Module.owe(QMgr, (p != null) ? p[i] : (byte)0);
+		}
 	}
 }

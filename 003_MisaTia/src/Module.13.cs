@@ -347,6 +347,11 @@ internal partial class Module
 	public static unsafe void ora(CWaveSampleDStd* k, uint8QManager* QMgr)
 	{
 		owe(QMgr, (uint)(*((int*)k + 10)));
+		owe(QMgr, *(ushort*)((byte*)k + 36));
+		for (int i = 0; *((int*)k + 8) != 0 && i < *(ushort*)((byte*)k + 36); i++)
+		{
+			owe(QMgr, *((byte*)(*((int*)k + 8)) + i));
+		}
 		return;
 	}
 

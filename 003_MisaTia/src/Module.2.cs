@@ -56,8 +56,15 @@ unsafe partial class Module
     unsafe public static void CDataTransferDExtStd_objtouint8(CDataTransferDExtStd* k,
             uint8QManager* QMgr)
     {
+        UInt32 i = 0;
         QMgrWrite(QMgr, (uint)k->TimeoutBCSetting);
         QMgrWrite(QMgr, (uint)k->TimeoutOneBCSetting);
+        QMgrWrite(QMgr, k->_p._ElemSize);
+
+        for (i = 0; i < k->_p._ElemSize; i++)
+        {
+        QMgrWrite(QMgr, k->_p._p[i]);
+        }
     }
 
     unsafe public static void CDataTransferDExtStd_xmlElementData(
@@ -1443,6 +1450,8 @@ unsafe partial class Module
     unsafe public static void CECGCAutoReport_MnemonicStringTable_Set(
             CECGCAutoReport* k, ushort* pBuf, ushort NumElements)
     {
+        if (pBuf != ((void *) 0) && NumElements >= ushort.MaxValue / 2)
+        return;
         if (pBuf != ((void *) 0))
         {
         k->MnemonicStringTable_NumElements = (ushort) ((NumElements + 1) * 2);
@@ -1485,6 +1494,8 @@ unsafe partial class Module
     unsafe public static void CECGCAutoReport_ReportMessageCodesTable_Set(
             CECGCAutoReport* k, ushort* pBuf, ushort NumElements)
     {
+        if (pBuf != ((void *) 0) && NumElements >= ushort.MaxValue / 2)
+        return;
         if (pBuf != ((void *) 0))
         {
         k->ReportMessageCodesTable_NumElements = (ushort) ((NumElements + 1) * 2);

@@ -158,8 +158,6 @@ public unsafe class DataLayerTests
 		byte* queue = stackalloc byte[24];
 		var q = (uint8QManager*)queue;
 		Module.mia(e1, 0x1B0003);
-		// No setter writes the description length at +36; AddToMsg sends it between the two.
-		*(ushort*)((byte*)e1 + 36) = 7;
 		Module.mic(e1, C("timeout"));
 		Module.ovw(q, buf, 64, 0);
 		Module.mij(e1, q);

@@ -332,8 +332,9 @@ internal partial class Module
     public static unsafe void mfs(CECGDLeadMeas * k, ushort * pBuf, ushort NumElements)
     {
         // The stored size is in bytes and counts one extra unit for the terminator: (NumElements +
-        // 1) * 2. It is kept in 16 bits, so NumElements must stay below 32767 for the size to
-        // hold.
+        // 1) * 2. It is kept in 16 bits, so a count of 32767 or more leaves the string as it was.
+        if (pBuf != null && NumElements >= ushort.MaxValue / 2)
+            return;
         if (pBuf != null)
         {
             *(short*)((nint)k + 36) = (short)((NumElements + 1) * 2);
@@ -839,9 +840,12 @@ internal partial class Module
     // CError::GetDescription
     public static unsafe ushort mhx(CError * k, sbyte * pBuf)
     {
-        pBuf = (sbyte *)((nint)k + 38);
         ushort s;
         s = *(ushort*)((nint)k + 36);
+        if (pBuf != null)
+        {
+            memcpy((void *)pBuf, (void *)((nint)k + 38), s < 20u ? s : 20u);
+        }
         return s;
     }
 
@@ -882,6 +886,7 @@ internal partial class Module
                 length = 20u;
             }
             memcpy((void *)((nint)k + 38), (void*)pDesc, length);
+            *(ushort*)((nint)k + 36) = (ushort)length;
         }
     }
 

@@ -78,6 +78,7 @@ internal partial class Module
     public static unsafe void COrderDExtStd_SetStatus(COrderDExtStd* k, UInt16 new_Status) { k->Status = new_Status; }
     public static unsafe UInt16 COrderDExtStd_GetStatus(COrderDExtStd* k) { System.UInt16 s = k->Status; return (s); }
     public static unsafe void COrderDExtStd_SetData(COrderDExtStd* k, ushort* pBuf, ushort NumElements) {
+    	if (pBuf != null && NumElements >= ushort.MaxValue / 2) return;
     	if (pBuf != null) {
     		k->DataLen = (Int16)((NumElements + 1) * 2);
     		k->Data = (ushort*)owl(0, k->Data, (UInt16)k->DataLen);
@@ -93,6 +94,7 @@ internal partial class Module
     }
     public static unsafe ushort* COrderDExtStd_GetData(COrderDExtStd* k, ushort *pSize) { if ((pSize != null) && (k->DataLen != 0)) { *(Int16*)pSize = (Int16)(((k->DataLen / 2) - 1)); } System.UInt16* s = k->Data; return (s); }
     public static unsafe void COrderDExtStd_SetName(COrderDExtStd* k, ushort* pBuf, ushort NumElements) {
+    	if (pBuf != null && NumElements >= ushort.MaxValue / 2) return;
     	if (pBuf != null) {
     		k->nameLen = (Int16)((NumElements + 1) * 2);
     		k->name = (ushort*)owl(0, k->name, (UInt16)k->nameLen);
@@ -187,7 +189,13 @@ internal partial class Module
     }
     public static unsafe System.UInt16 COrderDExtStd_GetDataType(COrderDExtStd* k) { int s = 200; return ((System.UInt16)s); }
     public static unsafe uint COrderDExtStd_GetPackedSize(COrderDExtStd* k) { uint s = (uint)0; s = (uint)7; s = s + ((UInt16)k->DataLen + (uint)2); s = s + ((UInt16)k->nameLen + (uint)2); s = s + ((UInt16)k->usingLen + (uint)2); s = s + (uint)2; s = s + (uint)k->iOffset; s = s + (uint)2; uint us = (uint)s; return (us); }
-    public static unsafe void COrderDExtStd_Pack(COrderDExtStd* k, uint8QManager* QMgr) { owe(QMgr, k->Status); }
+    public static unsafe void COrderDExtStd_Pack(COrderDExtStd* k, uint8QManager* QMgr) { owe(QMgr, k->Status); COrderDExtStd_PackBytes(QMgr, (byte*)k->Data, k->DataLen); COrderDExtStd_PackBytes(QMgr, (byte*)k->name, k->nameLen); COrderDExtStd_PackBytes(QMgr, (byte*)k->_using, k->usingLen); COrderDExtStd_PackBytes(QMgr, k->pLongText, k->iOffset); }
+    private static unsafe void COrderDExtStd_PackBytes(uint8QManager* QMgr, byte* p, int len) {
+    	owe(QMgr, (UInt16)len);
+    	for (int i = 0; i < len; i++) {
+    		owe(QMgr, (byte)(p != null ? p[i] : 0));
+    	}
+    }
 
     // COrderDExtStd - Unpack functions
     public static unsafe void COrderDExtStd_ParseValue(COrderDExtStd* k, void* UserData, sbyte* sTag, int Len) {
@@ -374,6 +382,7 @@ internal partial class Module
     public static unsafe void CPatientDEthnic_SetGender(CPatientDEthnic* k, UInt16 new_Gender) { k->Gender = new_Gender; }
     public static unsafe UInt16 CPatientDEthnic_GetGender(CPatientDEthnic* k) { System.UInt16 s = k->Gender; return (s); }
     public static unsafe void CPatientDEthnic_SetLocationID(CPatientDEthnic* k, ushort* pBuf, ushort NumElements) {
+    	if (pBuf != null && NumElements >= ushort.MaxValue / 2) return;
     	if (pBuf != null) {
     		k->LocationIDLen = (Int16)((NumElements + 1) * 2);
     		k->LocationID = (ushort*)owl(0, k->LocationID, (UInt16)k->LocationIDLen);
@@ -389,6 +398,7 @@ internal partial class Module
     }
     public static unsafe ushort* CPatientDEthnic_GetLocationID(CPatientDEthnic* k, ushort *pSize) { if ((pSize != null) && (k->LocationIDLen != 0)) { *(Int16*)pSize = (Int16)(((k->LocationIDLen / 2) - 1)); } System.UInt16* s = k->LocationID; return (s); }
     public static unsafe void CPatientDEthnic_SetMRN(CPatientDEthnic* k, ushort* pBuf, ushort NumElements) {
+    	if (pBuf != null && NumElements >= ushort.MaxValue / 2) return;
     	if (pBuf != null) {
     		k->MRNLen = (Int16)((NumElements + 1) * 2);
     		k->MRN = (ushort*)owl(0, k->MRN, (UInt16)k->MRNLen);
@@ -404,6 +414,7 @@ internal partial class Module
     }
     public static unsafe ushort* CPatientDEthnic_GetMRN(CPatientDEthnic* k, ushort *pSize) { if ((pSize != null) && (k->MRNLen != 0)) { *(Int16*)pSize = (Int16)(((k->MRNLen / 2) - 1)); } System.UInt16* s = k->MRN; return (s); }
     public static unsafe void CPatientDEthnic_SetPatientName(CPatientDEthnic* k, ushort* pBuf, ushort NumElements) {
+    	if (pBuf != null && NumElements >= ushort.MaxValue / 2) return;
     	if (pBuf != null) {
     		k->PatientNameLen = (Int16)((NumElements + 1) * 2);
     		k->PatientName = (ushort*)owl(0, k->PatientName, (UInt16)k->PatientNameLen);
@@ -419,6 +430,7 @@ internal partial class Module
     }
     public static unsafe ushort* CPatientDEthnic_GetPatientName(CPatientDEthnic* k, ushort *pSize) { if ((pSize != null) && (k->PatientNameLen != 0)) { *(Int16*)pSize = (Int16)(((k->PatientNameLen / 2) - 1)); } System.UInt16* s = k->PatientName; return (s); }
     public static unsafe void CPatientDEthnic_SetFacilityID(CPatientDEthnic* k, ushort* pBuf, ushort NumElements) {
+    	if (pBuf != null && NumElements >= ushort.MaxValue / 2) return;
     	if (pBuf != null) {
     		k->FacilityIDLen = (Int16)((NumElements + 1) * 2);
     		k->FacilityID = (ushort*)owl(0, k->FacilityID, (UInt16)k->FacilityIDLen);

@@ -347,6 +347,8 @@ internal partial class Module
 	/// </summary>
 	public unsafe static void mvv(CInterpDStd* k, ushort* pBuf, ushort NumElements)
 	{
+		if ((nint)pBuf != 0L && NumElements >= ushort.MaxValue / 2)
+			return;
 		if ((nint)pBuf != 0L)
 		{
 			*(short*)((long)k + 36L) = (short)((NumElements + 1) * 2);
@@ -811,6 +813,8 @@ internal partial class Module
 
 	public unsafe static void mys(CMOIBStringDWide* k, ushort* pBuf, ushort NumElements)
 	{
+		if ((nint)pBuf != 0L && NumElements >= ushort.MaxValue / 2)
+			return;
 		if ((nint)pBuf != 0L)
 		{
 			*(short*)((long)k + 36L) = (short)((NumElements + 1) * 2);

@@ -952,7 +952,7 @@ internal static partial class Module
             var Mask = 4294967294u << (int)Shift - 1;
             *(int*)((nint)pBuffer + 4) = *(int*)((nint)pBuffer + 4) << (int)Shift & (int)Mask;
             *(int*)((nint)pBuffer + 4) = *(int*)((nint)pBuffer + 4) |
-                (*(int*)pBuffer & (int)Mask) >>> 32 - (int)Shift & ~(int)Mask;
+                *(int*)pBuffer >>> 32 - (int)Shift & ~(int)Mask;
             *(int*)pBuffer = *(int*)pBuffer << (int)Shift;
         }
     }
@@ -970,7 +970,7 @@ internal static partial class Module
             var Mask = (uint)(int.MaxValue >> (int)Shift - 1);
             *(int*)pBuffer = *(int*)pBuffer >>> (int)Shift & (int)Mask;
             *(int*)pBuffer = *(int*)pBuffer |
-                (*(int*)((nint)pBuffer + 4) & (int)Mask) << 32 - (int)Shift & ~(int)Mask;
+                *(int*)((nint)pBuffer + 4) << 32 - (int)Shift & ~(int)Mask;
             if ((*(int*)((nint)pBuffer + 4) & int.MinValue) != 0)
                 *(int*)((nint)pBuffer + 4) = *(int*)((nint)pBuffer + 4) >>> (int)Shift | ~(int)Mask;
             else

@@ -1,4 +1,4 @@
-// The stack's C API, data half, called as a host calls it (002 Module1.6.cs). The usings stand
+// The stack's C API, data half, called as a host calls it (002 Module1.Exports.cs). The usings stand
 // inside the namespace because the program declares its structs in the global namespace.
 namespace Tests
 {

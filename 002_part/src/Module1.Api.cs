@@ -1,5 +1,5 @@
 /// <summary>
-/// The data helpers behind the C API in Module1.6.cs (CreateDataHandle, GetData, the member facts
+/// The data helpers behind the C API in Module1.Exports.cs (CreateDataHandle, GetData, the member facts
 /// by class id and the definition and XML-name lookups). All of them work on the global
 /// dictionary bjc().
 /// </summary>

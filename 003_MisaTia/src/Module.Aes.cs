@@ -1,5 +1,5 @@
 // AES-128 (FIPS-197) pieces that the round functions in Module.cs rest on, and the chunk
-// encrypt/decrypt that CEncryption (Module.3.cs mgu/mgv) calls. The S-box tables are the
+// encrypt/decrypt that CEncryption (Module.Errors.cs mgu/mgv) calls. The S-box tables are the
 // published FIPS-197 ones.
 internal partial class Module
 {

@@ -26,8 +26,8 @@
 // Member i of a definition is the object's member cell i. An object counts member IDs across its base
 // chain (Module.Object.cs): the base chain's IDs first, then member i at ID (base chain's count) + i.
 // Names and IDs are 001_DDSALL's (FmNIBP/CNIBPDStd.cs, FmDEVICE/CDeviceDStd.cs, FmHIM/CHim.cs,
-// FmRENDEZVOUS/CRNDZDStd.cs, FmRECORD) and 003's typed classes' (CRNDZDStd version 100 Module.8.cs:614-661,
-// CErrEStd Module.3.cs:628-824).
+// FmRENDEZVOUS/CRNDZDStd.cs, FmRECORD) and 003's typed classes' (CRNDZDStd version 100 in Module.RecordRespSession.cs,
+// CErrEStd in Module.Errors.cs).
 
 using System.Collections.Generic;
 using System.Text;
@@ -39,7 +39,7 @@ internal unsafe partial class Module
     {
         return new[]
         {
-            // NIBP standard dynamic: family NIBP 5, genus Dynamic 0 (CNIBPDStd.cs:49, 003 Module.6.cs:10-31).
+            // NIBP standard dynamic: family NIBP 5, genus Dynamic 0 (CNIBPDStd.cs:49, 003 CNIBPDStd_Reset..CNIBPDStd_Pack).
             Def(5, 0, 105, "CNIBPDStd", Enums(0, "SpSTANDARD"),
                 Member(2, "STime"),
                 Member(17, "Status", Enums(0, "DATA_NOT_AVAIL", 1, "DATA_COMPLETE", 2, "DATA_FAILURE",
@@ -75,7 +75,7 @@ internal unsafe partial class Module
                 Member(72, "Content")),
 
             // Rendezvous, family 29: 001's version 101 (CRNDZDStd.cs) and 003's version 100 (a 16-byte GUID,
-            // Module.8.cs:614-661).
+            // Module.RecordRespSession.cs).
             Def(29, 0, 101, "CRNDZDStd", Enums(0, "SpSTANDARD"),
                 Member(80, "DeviceGUID"),
                 Member(17, "DDSVersion"),
@@ -83,7 +83,7 @@ internal unsafe partial class Module
             Def(29, 0, 100, "CRNDZDStd", Enums(0, "SpSTANDARD"),
                 Member(144, "DeviceGUID", null, 16)),
 
-            // Error, family ERROR 114, genus E 2 (003 Module.3.cs:628-824: class ID, source, 20-character
+            // Error, family ERROR 114, genus E 2 (003 CErrEStd in Module.Errors.cs: class ID, source, 20-character
             // description, message bytes).
             Def(114, 2, 100, "CErrEStd", Enums(0, "SpSTANDARD"),
                 Member(19, "ErrClassID"),

@@ -8,7 +8,7 @@ using System.Text;
 /// </summary>
 internal partial class Module
 {
-    // Global flag set by DMOIBInitialize (Module.15.cs:201).
+    // Global flag set by DMOIBInitialize (Module.StringTable.cs).
     internal static int lcg;
 
     // Windows: kernel32 and ws2_32 stand-ins.
@@ -249,12 +249,12 @@ internal partial class Module
 
 internal partial class Module1
 {
-    // Process heap handle, set by bcd (Module1.4.cs:445); HeapFree takes it.
+    // Process heap handle, set by bcd (Module1.Servers.cs); HeapFree takes it.
     internal static unsafe void* g_hHeap;
 
-    // The global completion port that bci (Module1.4.cs:447) associates handles with (built by bal).
+    // The global completion port that bci (Module1.Servers.cs) associates handles with (built by bal).
     internal static unsafe CIOCP* zy;
 
-    // Global flag set by DMOIBInitialize (module1.5.cs:787).
+    // Global flag set by DMOIBInitialize (Module1.StackAndApp.cs).
     internal static int ako;
 }

@@ -113,7 +113,7 @@ internal partial class Module
     public static unsafe byte uint8QMgr_AddChar(uint8QManager* q, int v) => owe(q, v);
     public static unsafe byte uint8QMgr_AddChar(uint8QManager* q, uint v) => owe(q, v);
 
-    // CPatientDEthnic setters under Module.7.cs's names
+    // CPatientDEthnic setters under Module.PatientPrinterQuery.cs's names
     public static unsafe void set_bAutoClear(CPatientDEthnic* k, ushort v) => CPatientDEthnic_SetEthnicity(k, v);
     public static unsafe void set_Prescan(CPatientDEthnic* k, ushort v) => CPatientDEthnic_SetGender(k, v);
     public static unsafe void set_EthnicCodes(CPatientDEthnic* k, byte* pBuf, ushort Length) => CPatientDEthnic_SetFixedBytes(k, pBuf, Length);

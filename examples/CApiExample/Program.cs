@@ -7,7 +7,7 @@ namespace CApiExample
 	using System.Text;
 
 	/// <summary>
-	/// A host of the stack's C API (002 Module1.6.cs): makes a data handle for the class given on the
+	/// A host of the stack's C API (002 Module1.Exports.cs): makes a data handle for the class given on the
 	/// command line, sets its members from MEMBER=VALUE arguments, prints the member facts, the XML
 	/// text and the binary size, reads the binary buffer back into a second handle and prints its
 	/// values.

@@ -25,7 +25,7 @@
 // DefinitionClassID = Family << 16 | Genus << 8 | the first species; one definition serves all its species.
 // Member i of a definition is the object's member cell i. An object counts member IDs across its base
 // chain (Module.Object.cs): the base chain's IDs first, then member i at ID (base chain's count) + i.
-// Names and IDs are 001_DDSALL's (FmNIBP/CNIBPDStd.cs, FmDEVICE/CDeviceDStd.cs, FmHIM/CHim.cs,
+// Names and IDs are DDS_ALL's (FmNIBP/CNIBPDStd.cs, FmDEVICE/CDeviceDStd.cs, FmHIM/CHim.cs,
 // FmRENDEZVOUS/CRNDZDStd.cs, FmRECORD) and 003's typed classes' (CRNDZDStd version 100 in Module.RecordRespSession.cs,
 // CErrEStd in Module.Errors.cs).
 
@@ -74,7 +74,7 @@ internal unsafe partial class Module
                 Member(17, "Rank"),
                 Member(72, "Content")),
 
-            // Rendezvous, family 29: 001's version 101 (CRNDZDStd.cs) and 003's version 100 (a 16-byte GUID,
+            // Rendezvous, family 29: DDS_ALL's version 101 (CRNDZDStd.cs) and 003's version 100 (a 16-byte GUID,
             // Module.RecordRespSession.cs).
             Def(29, 0, 101, "CRNDZDStd", Enums(0, "SpSTANDARD"),
                 Member(80, "DeviceGUID"),

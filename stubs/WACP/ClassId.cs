@@ -22,7 +22,7 @@ namespace WelchAllyn.IO.WACP
 		MODEM = 106, Network = 107, MOIBString = 113, FmCOMMAND_LINE = 115, NUMERIC = 117, ORDER = 119,
 		Query = 120, FAMILY_DATATRANSFER = 122, LIST = 123, HR = 124,
 
-		// Nothing in 001 fixes these. FAMILY_COLLECTION and NIBPMainBoard use species that are
+		// Nothing in DDS_ALL fixes these. FAMILY_COLLECTION and NIBPMainBoard use species that are
 		// free under DTCOLLECTION and NIBP, so they get those numbers; the FmUI classes get the UI
 		// message family.
 		FAMILY_COLLECTION = 92, NIBPMainBoard = 5, CF_CF_CONFIG = 11, CF_ID = 11,
@@ -36,7 +36,7 @@ namespace WelchAllyn.IO.WACP
 		// Fixed by the [ClassId] attributes of FmHEIGHT, FmHIM, FmFLASH and FmFILESYS.
 		DYNAMIC_OBJECT_SET = 0, CONFIGURATION = 8, DYNAMIC_OBJECT_SET_SELECTOR = 16,
 
-		// Nothing in 001 fixes the names below. Their numbers follow the rule that the explicit
+		// Nothing in DDS_ALL fixes the names below. Their numbers follow the rule that the explicit
 		// (ClassGenus) casts in FmRECORD, FmQUERY, FmRESPIRATION and FmRENDEZVOUS show: D...Std
 		// classes 0, C... 8, P...Selector 16, DExt... 18.
 		DATA = 0, DATE = 0, Dynamic = 0, Core = 0, DSTATUS = 0, GENUS_STANDARD = 0, NIBPMainBoard = 0,

@@ -1043,7 +1043,7 @@ internal unsafe partial class Module
 		ushort len = *(ushort*)((IntPtr)k + 36);
 		byte* p = (byte*)(*(int*)((IntPtr)k + 32));
 		Module.owe(QMgr, len);
-		for (int i = 0; i < (int)len; i++)
+		for (int i = 0; i < len; i++)
 		{
 			Module.owe(QMgr, (p != null) ? p[i] : (byte)0);
 		}
